@@ -1,0 +1,24 @@
+using ICRHandle;
+
+using System.Windows.Forms;
+
+namespace ICRHandle
+{
+    /// <summary>
+    /// Static holder for order state shared across the program.
+    /// </summary>
+    public class OrderManager
+    {
+        public static int Printer_Counter = 0;
+
+        public static bool IsReady = false;
+        public static OrderModel OrderInfo = new OrderModel();
+        /// <summary>
+        /// One dialog instance is created up front and reused.
+        /// </summary>
+        public static OrderInsertForm checkedForm = new OrderInsertForm();
+        public OrderManager()
+        {
+        }
+    }
+}
