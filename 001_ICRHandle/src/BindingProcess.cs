@@ -37,7 +37,7 @@ namespace ICRHandle
         public bool WorkingState { get; set; }
 
         public event EventHandler<MessagedEventArgs> OnErrorMessagedEvent;
-        public event EventHandler<DataCheckEventArgs<string>> OnDataCheckEvent;
+        public event EventHandler<DataCheckSortEventArgs<string>> OnDataCheckEvent;
 
         public BindingCounter Counter => countClient;
 
@@ -71,7 +71,7 @@ namespace ICRHandle
             RecordManager.LogInformation("收到相机数据:" + e);
             countClient.TotalQuantity++;
 
-            var args = new DataCheckEventArgs<string>(countClient.TotalQuantity, e);
+            var args = new DataCheckSortEventArgs<string>(countClient.TotalQuantity, e);
             OnDataCheckEvent?.Invoke(this, args);
             if (args.Result)
             {
@@ -118,15 +118,15 @@ namespace ICRHandle
         /// skips the camera and keeps result true. The two Job threads are started whatever the
         /// result.
         /// </summary>
-        public bool OpenConnect(ConnectArgs camera, ConnectArgs plc)
+        public bool OpenConnect(ProtocolModel camera, ProtocolModel plc)
         {
             try
             {
                 bool result = true;
 
-                if (result && camera.Type != ConnectType.NONE)
+                if (result && camera.Type != ProtocolType.None)
                 {
-                    if (camera.Type == ConnectType.COM)
+                    if (camera.Type == ProtocolType.RS232)
                     {
                         result = scanner.OpenConnect(camera.ComPort, camera.Baudrate);
                     }
@@ -142,7 +142,7 @@ namespace ICRHandle
                         result = false;
                     }
                 }
-                if (result && plc.Type == ConnectType.COM)
+                if (result && plc.Type == ProtocolType.RS232)
                 {
                     try
                     {

@@ -1,4 +1,3 @@
-using HandyModule.Encipher;
 using HandyModule.Network;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using DSkin.Controls;
 using DSkin.Forms;
-using FreeSql.DatabaseModel;
 using HandyModule;
 using System;
 using System.Drawing;
@@ -9,7 +8,6 @@ using System.Windows.Forms;
 using EvmeTor.Entities;
 using Newtonsoft.Json;
 using HandyProcess.Transport;
-using FreeSql.Internal.Model;
 using ICRHandle.Entities;
 
 namespace ICRHandle

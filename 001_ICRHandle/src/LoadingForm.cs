@@ -131,7 +131,7 @@ namespace ICRHandle
         /// <para>使用方式：</para>
         /// <see cref="LoadingForm.Entity.Close()"/>关闭窗体;
         /// <para><see cref="LoadingForm.Entity.IsLoading"/>判断是否为 加载状态。</para> 
-        /// <seealso cref="ShowDialog(Action,Control)"/>
+        /// <seealso cref="ShowDialog(Action,string,Control)"/>
         /// </summary>
         public static LoadingForm Entity
         {
@@ -164,13 +164,25 @@ namespace ICRHandle
         /// <summary>
         /// 异步显示 加载状态窗体
         /// <para>参数一更新此窗体需要加载的内容，使用<see cref="Entity"/>中事件</para>
-        /// <para>参数二为完成后显示此窗体傀儡窗体</para>
+        /// <para>参数二为加载时显示的文字</para>
+        /// <para>参数三为完成后显示此窗体傀儡窗体</para>
         /// </summary>
-        public async static void ShowDialog(Action act, Control control = null)
+        public static Task ShowDialog(Action act, string text = null, Control control = null)
+        {
+            return ShowDialog<object>(() => { act?.Invoke(); return null; }, text, control);
+        }
+
+        /// <summary>
+        /// 异步显示 加载状态窗体，返回参数一的结果
+        /// </summary>
+        public async static Task<T> ShowDialog<T>(Func<T> act, string text = null, Control control = null)
         {
             // Without a control, the process's main window is used to reach the UI thread.
             if (control == null)
-                control = Control.FromHandle(System.Diagnostics.Process.GetCurrentProcess().MainWindowHandle);
+                control = Control.FromHandle(System.Diagnostics.Process.GetCurrentProcess().MainWindowHandle) ?? Application.OpenForms[0];
+            // The form is made here, on the UI thread, before the work starts.
+            Entity.dSkProgressIndicator.Text = text ?? Entity.dSkProgressIndicator.Text;
+            T result = default(T);
 
             await Task.Run(() =>
             {
@@ -186,7 +198,7 @@ namespace ICRHandle
                     }));
 
                     //执行更新数据方法
-                    act?.Invoke();
+                    result = act();
 
                 }
                 catch (Exception ex)
@@ -209,6 +221,7 @@ namespace ICRHandle
                     }
                 }
             });
+            return result;
         }
 
         /// <summary>

@@ -7,7 +7,8 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using HandyModule;
 using HandyProcess;
-using HandyProcess.Models;
+using ICRHandle.Entities;
+using WorkOrder = ICRHandle.Entities.GD_WorkOrder;
 using NPOI.XSSF.UserModel;
 
 namespace ICRHandle

@@ -1,9 +1,9 @@
 using DSkin;
 using DSkin.Controls;
-using DSkin.Core.Serialization;
 using DSkin.Forms;
 using HandyProcess;
-using HandyProcess.Models;
+using ICRHandle.Entities;
+using WorkOrder = ICRHandle.Entities.GD_WorkOrder;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -51,7 +51,7 @@ namespace ICRHandle
 
         private void LoadData(string strWhere)
         {
-            List<WorkOrder> WorkOrderlist = Program.DBManager.Select<HandyProcess.Models.WorkOrder>(strWhere);
+            List<WorkOrder> WorkOrderlist = Program.DBManager.Select<WorkOrder>(strWhere);
             // Columns are cleared first so that each reload after edit or delete does not add a
             // second set.
             dGridListData.Columns.Clear();
@@ -96,8 +96,8 @@ namespace ICRHandle
 
             // The order is read again from the database by OrderSN, so every field copied below
             // comes from the stored row and not from the grid's display text.
-            var order = Program.DBManager.Instance.Select<HandyProcess.Models.WorkOrder>().Where(a => a.OrderSN == OrderSN).ToOne();
-            HandyProcess.ProductModel pro =  HandyProcess.WorkManager.Instance.SelectProduct(order.ProductCode);
+            var order = Program.DBManager.Instance.Select<WorkOrder>().Where(a => a.OrderSN == OrderSN).ToOne();
+            ProductInfo pro = ProductManager.Select(order.ProductCode);
             if(pro == null)
             {
                 MessageBoxTips.Show("选择的工单绑定的产品不存在！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -182,7 +182,7 @@ namespace ICRHandle
                 case "Edit":
                     // Edit finds the order by OrderNo and does nothing if no row matches. The grid
                     // is reloaded afterwards either way, to show changes saved in the modify form.
-                    WorkOrder oneData = Program.DBManager.Instance.Select<HandyProcess.Models.WorkOrder>().Where(a => a.OrderNo == e.Data.ToString()).ToOne();
+                    WorkOrder oneData = Program.DBManager.Instance.Select<WorkOrder>().Where(a => a.OrderNo == e.Data.ToString()).ToOne();
                     if (oneData != null)
                     {
                         using (OrderModifyForm frm = new OrderModifyForm(oneData))
@@ -195,7 +195,7 @@ namespace ICRHandle
                 case "Delete":
                     // Deletion is refused while any Lv1Lv2 row still carries this OrderNo, so
                     // packaging data already recorded is not left without its order.
-                    if (Program.DBManager.Instance.Select<HandyProcess.Models.SC_Lv1Lv2Table>().Where(a => a.OrderNo == e.Data.ToString()).Count() > 0)
+                    if (Program.DBManager.Instance.Select<SC_Lv1Lv2Table>().Where(a => a.OrderNo == e.Data.ToString()).Count() > 0)
                     {
                         MessageBoxTips.Show("工单序列为:" + e.Data?.ToString() + "的工单已经存在关联数据不能进行删除！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -206,7 +206,7 @@ namespace ICRHandle
                         var dialog = MessageBoxTips.Show("请确认是否删除工单序列为:" + e.Data?.ToString() + "的工单信息？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (dialog == DialogResult.Yes)
                         {
-                            Program.DBManager.Delete<HandyProcess.Models.WorkOrder>(a => a.OrderSN == e.Data.ToString());
+                            Program.DBManager.Delete<WorkOrder>(a => a.OrderNo == e.Data.ToString());
                         }
                     }
                     LoadData("");

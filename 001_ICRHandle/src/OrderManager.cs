@@ -12,7 +12,7 @@ namespace ICRHandle
         public static int Printer_Counter = 0;
 
         public static bool IsReady = false;
-        public static OrderModel OrderInfo = new OrderModel();
+        public static WorkOrderModel OrderInfo = new WorkOrderModel();
         /// <summary>
         /// One dialog instance is created up front and reused.
         /// </summary>

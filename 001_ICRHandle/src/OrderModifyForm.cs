@@ -1,7 +1,8 @@
 using DSkin.Forms;
 using FreeSql;
 using HandyProcess;
-using HandyProcess.Models;
+using ICRHandle.Entities;
+using WorkOrder = ICRHandle.Entities.GD_WorkOrder;
 using System;
 using System.Windows.Forms;
 
@@ -13,14 +14,20 @@ namespace ICRHandle
     public partial class OrderModifyForm : BaseForm
     {
 
+        /// <summary>
+        /// The OrderNo of the order being edited; the save checks look past this order.
+        /// </summary>
+        private readonly string workOrderNo;
+
         public OrderModifyForm(WorkOrder workOrder)
         {
             InitializeComponent();
+            workOrderNo = workOrder.OrderNo;
             // The product and team lists are filled before any Text is assigned. The combo boxes
             // are DropDownList, so their Text can only take a value that matches an item already
             // in the list.
-            WorkManager.Instance.LoadProduct(dComboBoxProductInfo);
-            WorkManager.Instance.LoadWorkTeam(dComboBoxTeamInfo);
+            ProductManager.LoadIdName(dComboBoxProductInfo);
+            WorkTeamManager.LoadIdName(dComboBoxTeamInfo);
             dTextBoxLineCode.Text = Program.Parameter.LineCode;
 
             dTextBoxOrderSN.Text = workOrder.OrderSN;
@@ -32,7 +39,7 @@ namespace ICRHandle
             dDtpProduceDate.Value = workOrder.ProduceDate;
             dDtpExpiredDate.Value = workOrder.ExpiredDate;
             dNudPlanNumber.Value = workOrder.PlanNumber;
-            WorkTeamModel workTeam = WorkManager.Instance.SelectWorkTeam(workOrder.TeamCode);
+            WorkTeamInfo workTeam = WorkTeamManager.Select(workOrder.TeamCode);
             // The team text is set only when the team is found. Otherwise the combo keeps its
             // loaded state, and saving stops at the team checks.
             if (workTeam != null && workTeam.Id != null)
@@ -76,14 +83,14 @@ namespace ICRHandle
                 return;
             }
 
-            var select = Program.DBManager.Instance.Select<WorkOrder>().Where(a => a.OrderNo == dTextBoxOrderNo.Text);
+            var select = Program.DBManager.Instance.Select<WorkOrder>().Where(a => a.OrderNo == dTextBoxOrderNo.Text && a.OrderSN != dTextBoxOrderSN.Text);
             if (select.Count() > 0)
             {
                 MessageBoxTips.Show("此工单编号已经存在工单表中！" + dTextBoxOrderNo.Text, "消 息");
                 return;
             }
 
-            select = Program.DBManager.Instance.Select<WorkOrder>().Where(a => a.OrderSN == dTextBoxOrderSN.Text);
+            select = Program.DBManager.Instance.Select<WorkOrder>().Where(a => a.OrderSN == dTextBoxOrderSN.Text && a.OrderNo != workOrderNo);
             if (select.Count() > 0)
             {
                 MessageBoxTips.Show("此工单序列已经存在工单表中,请退出此窗体重新进入！" + dTextBoxOrderSN.Text, "消 息");
@@ -101,7 +108,7 @@ namespace ICRHandle
                 return;
             }
 
-            var product = WorkManager.Instance.SelectProduct(productStrArray[0]);
+            var product = ProductManager.Select(productStrArray[0]);
             if (product == null || product.Id == null)
             {
                 MessageBoxTips.Show("选择的产品信息未找到数据！", "消 息");
@@ -123,7 +130,7 @@ namespace ICRHandle
                 return;
             }
 
-            var workTeam = WorkManager.Instance.SelectWorkTeam(StrArray[0]);
+            var workTeam = WorkTeamManager.Select(StrArray[0]);
             if (workTeam == null || workTeam.Id == null)
             {
                 MessageBoxTips.Show("选择的班组信息未找到数据！", "消 息");

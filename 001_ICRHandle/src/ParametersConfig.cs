@@ -41,10 +41,10 @@ namespace ICRHandle
         /// These four connection settings are plain public fields with no Category or Description,
         /// unlike the address properties beside them.
         /// </summary>
-        public ConnectArgs PmSBC = new ConnectArgs();
-        public ConnectArgs PmPLC = new ConnectArgs();
-        public ConnectArgs PmPPI = new ConnectArgs();
-        public ConnectArgs PmSCA = new ConnectArgs();
+        public ProtocolModel PmSBC = new ProtocolModel { Enable = true, Type = ProtocolType.TCPIP, IPAdress = "127.0.0.1", IPPort = 8050 };
+        public ProtocolModel PmPLC = new ProtocolModel();
+        public ProtocolModel PmPPI = new ProtocolModel();
+        public ProtocolModel PmSCA = new ProtocolModel();
 
         [Category("Devices"), Description("软件运行读写地址。")]
         public string StartAddress { get; set; } = "M0.0";
@@ -161,6 +161,15 @@ namespace ICRHandle
         // 二级码长度
         [Category("Validation Rules"), Description("二级码长度。")]
         public int Lv2CodeLength { get; set; } = 20;
+
+        [Category("Package"), Description("码包批次，导入的码都标记此批次。")]
+        public string Package { get; set; } = "Default";
+
+        [Category("Package"), Description("码包文件表头行数。")]
+        public int HeaderLines { get; set; } = 1;
+
+        [Category("Modules"), Description("启用抽查。")]
+        public bool CheckedEnable { get; set; } = false;
 
         [Category("Sound"), DefaultValue(false), Description("启用/禁用自定义提示声音。")]
         public bool UseCustomTipsSound { get; set; } = false;

@@ -1,6 +1,5 @@
 using DSkin.DirectUI;
 using DSkin.Forms;
-using FreeSql.Internal.ObjectPool;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

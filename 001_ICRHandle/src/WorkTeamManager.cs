@@ -230,7 +230,7 @@ namespace ICRHandle
         {
             // The update is keyed on info.Id, so Id must already exist. A missing Id affects no
             // rows and returns false.
-            return Program.DBManager.Update(info, new z<string>(info.Id)) > 0;
+            return Program.DBManager.Update(info, new { info.Id }) > 0;
         }
 
         /// <summary>

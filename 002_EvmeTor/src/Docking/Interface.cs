@@ -7,6 +7,7 @@ using Newtonsoft.Json.Linq;
 using System.Text;
 using EvmeTor.Entities;
 using HandyModule;
+using FactoryModel = EvmeTor.Docking.FactoryViewModels;
 namespace EvmeTor.Docking
 {
     /// <summary>

@@ -1,0 +1,6 @@
+namespace ICRHandle
+{
+    public class MainForm : BaseForm
+    {
+    }
+}

@@ -1,0 +1,198 @@
+// Stand-in for DSkin (WinForms skin library, not available here): the skinned controls, each on
+// the WinForms control it stands for. Properties that only set a look are stored (Looks.cs).
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DSkin.DirectUI;
+
+namespace DSkin.Controls
+{
+    public partial class DSkinButton : Button
+    {
+        public DSkinButton()
+        {
+            FlatStyle = FlatStyle.Flat;
+            FlatAppearance.BorderSize = 0;
+        }
+
+        public Color BaseColor { get => BackColor; set => BackColor = value; }
+    }
+
+    public partial class DSkinLabel : Label { }
+
+    public partial class DSkinTextBox : TextBox { }
+
+    public partial class DSkinPanel : Panel { }
+
+    public partial class DSkinDateTimePicker : DateTimePicker { }
+
+    public partial class DSkinNumericUpDown : NumericUpDown { }
+
+    public partial class DCSkinComboBox : ComboBox { }
+
+    public partial class DSkinComboBox : ComboBox { }
+
+    public partial class DSkinNewDatetimePicker : DateTimePicker
+    {
+        public DSkinNewDatetimePicker()
+        {
+            base.Format = DateTimePickerFormat.Custom;
+        }
+
+        public DateTime DateTime { get => Value; set => Value = value; }
+
+        /// <summary>The date format shown, such as "yyyy-MM-dd".</summary>
+        public new string Format { get => CustomFormat; set => CustomFormat = value; }
+    }
+
+    /// <summary>A panel whose DirectUI controls are its child controls.</summary>
+    public partial class DSkinBaseControl : Panel
+    {
+        public ControlCollection DUIControls => Controls;
+    }
+
+    /// <summary>A vertical list of DirectUI items that scrolls.</summary>
+    public partial class DSkinListBox : FlowLayoutPanel
+    {
+        public DSkinListBox()
+        {
+            FlowDirection = FlowDirection.TopDown;
+            WrapContents = false;
+            AutoScroll = true;
+            Items = new ItemCollection(this);
+        }
+
+        public ItemCollection Items { get; }
+
+        public class ItemCollection : IEnumerable
+        {
+            private readonly DSkinListBox owner;
+
+            public ItemCollection(DSkinListBox owner)
+            {
+                this.owner = owner;
+            }
+
+            public int Count => owner.Controls.Count;
+            public DuiBaseControl this[int index] => (DuiBaseControl)owner.Controls[index];
+
+            public void Add(DuiBaseControl item)
+            {
+                owner.Controls.Add(item);
+                owner.ScrollControlIntoView(item);
+            }
+
+            public void RemoveAt(int index)
+            {
+                var item = owner.Controls[index];
+                owner.Controls.RemoveAt(index);
+                item.Dispose();
+            }
+
+            public void Clear()
+            {
+                while (owner.Controls.Count > 0)
+                    RemoveAt(0);
+            }
+
+            public IEnumerator GetEnumerator() => owner.Controls.GetEnumerator();
+        }
+    }
+
+    /// <summary>A spinning wait indicator with its text below.</summary>
+    public partial class DSkinProgressIndicator : Control
+    {
+        private readonly Timer timer = new Timer { Interval = 100 };
+        private int step;
+
+        public DSkinProgressIndicator()
+        {
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+            ForeColor = Color.White;
+            timer.Tick += (s, e) => { step = (step + 1) % 12; Invalidate(); };
+        }
+
+        public float Percentage { get; set; }
+
+        public bool AutoStart
+        {
+            get => timer.Enabled;
+            set => timer.Enabled = value;
+        }
+
+        public override string Text
+        {
+            get => base.Text;
+            set { base.Text = value; Invalidate(); }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            int size = Math.Min(Width, Height) / 2;
+            var centre = new Point(Width / 2, size / 2 + 4);
+            for (int i = 0; i < 12; i++)
+            {
+                double angle = Math.PI * 2 * i / 12;
+                int alpha = 40 + 215 * ((i + 12 - step) % 12) / 12;
+                using (var brush = new SolidBrush(Color.FromArgb(alpha, ForeColor)))
+                    e.Graphics.FillEllipse(brush, centre.X + (int)(Math.Cos(angle) * size / 2) - 3, centre.Y + (int)(Math.Sin(angle) * size / 2) - 3, 6, 6);
+            }
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(0, size + 8, Width, Height - size - 8), ForeColor,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.WordBreak);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                timer.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>A tab button; a click selects it.</summary>
+    public partial class DSkinTabItem : Control
+    {
+        public DSkinTabItem()
+        {
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
+        }
+
+        public bool Selected { get; set; }
+        public Image Image { get; set; }
+        public Point ImageOffset { get; set; }
+        public Size ImageSize { get; set; }
+        public Color BaseColor { get => BackColor; set => BackColor = value; }
+
+        protected virtual void OnStartPaint(EventArgs e) { }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (Parent != null)
+            {
+                foreach (Control control in Parent.Controls)
+                {
+                    if (control is DSkinTabItem item && item != this && item.Selected)
+                    {
+                        item.Selected = false;
+                        item.Invalidate();
+                    }
+                }
+            }
+            Selected = true;
+            Invalidate();
+            base.OnClick(e);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            OnStartPaint(e);
+            base.OnPaint(e);
+            if (Image != null)
+                e.Graphics.DrawImage(Image, new Rectangle(ImageOffset, ImageSize.IsEmpty ? Image.Size : ImageSize));
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.Bottom);
+        }
+    }
+}
