@@ -13,6 +13,12 @@ namespace ICRHandle
     {
 
         private ProductInfo product = null;
+
+        /// <summary>
+        /// The product chosen with OK.
+        /// </summary>
+        public ProductInfo Product => product;
+
         public ProductCheckedForm()
         {
             InitializeComponent();
