@@ -17,7 +17,7 @@ namespace ICRHandle.Tests
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             var codes = new List<string>();
-            var scanner = new ScannerClient();
+            var scanner = new ScannerClient { ExecuteTimeout = 3000 };
             scanner.OnMessagedEvent += (s, e) => { };
             scanner.OnReceivedEvent += (s, code) => { lock (codes) codes.Add(code); };
 

@@ -70,6 +70,7 @@ namespace ICRHandle
             dGridListData.Columns.Add(new DSkinGridListColumn { Name = "处理次数", DataPropertyName = "HandleCount", Width = 150 });
             dGridListData.Columns.Add(new DSkinGridListColumn { Name = "班组代码", DataPropertyName = "TeamCode", Width = 150 });
             dGridListData.Columns.Add(new DSkinGridListColumn { Name = "仓库代码", DataPropertyName = "OtherAttribute", Width = 150 });
+            dGridListData.Columns.Add(new DSkinGridListColumn { Name = "操作", Width = 150, CellTemplate = new GridListModify() });
 
             // When the query returns null, the grid keeps its previous DataSource.
             if (WorkOrderlist != null)

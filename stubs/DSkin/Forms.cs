@@ -10,6 +10,12 @@ namespace DSkin.Forms
         private Point moveStart;
         private bool moving;
 
+        public DSkinForm()
+        {
+            // Skin forms take translucent colours (the loading overlay does).
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public CaptionBoxButton CloseBox { get; } = new CaptionBoxButton();
         public CaptionBoxButton MaxBox { get; } = new CaptionBoxButton();
         public CaptionBoxButton MinBox { get; } = new CaptionBoxButton();

@@ -128,8 +128,7 @@ namespace DSkin.Controls
                 x += column.Width;
             }
 
-            foreach (var old in Rows)
-                old.View.Dispose();
+            // Old rows are only taken off: a rebuild may run inside a click on one of them.
             body.Controls.Clear();
             Rows.Clear();
             SelectedItem = null;
