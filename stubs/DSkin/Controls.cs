@@ -20,7 +20,18 @@ namespace DSkin.Controls
         public Color BaseColor { get => BackColor; set => BackColor = value; }
     }
 
-    public partial class DSkinLabel : Label { }
+    public partial class DSkinLabel : Label
+    {
+        /// <summary>Draws the text even when the font is taller than the label, as a skin label does.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var flags = TextFormatFlags.NoPrefix | TextFormatFlags.NoClipping | TextFormatFlags.WordBreak;
+            string align = TextAlign.ToString();
+            flags |= align.StartsWith("Top") ? TextFormatFlags.Top : align.StartsWith("Bottom") ? TextFormatFlags.Bottom : TextFormatFlags.VerticalCenter;
+            flags |= align.EndsWith("Center") ? TextFormatFlags.HorizontalCenter : align.EndsWith("Right") ? TextFormatFlags.Right : TextFormatFlags.Left;
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, flags);
+        }
+    }
 
     public partial class DSkinTextBox : TextBox { }
 
@@ -30,7 +41,31 @@ namespace DSkin.Controls
 
     public partial class DSkinNumericUpDown : NumericUpDown { }
 
-    public partial class DCSkinComboBox : ComboBox { }
+    public partial class DCSkinComboBox : ComboBox
+    {
+        /// <summary>The skin combo draws its own items (its designer sets an owner-draw mode).</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), Font, e.Bounds, e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
+
+        /// <summary>In a drop-down list the text chooses the item that has it.</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                if (DropDownStyle == ComboBoxStyle.DropDownList && FindStringExact(value) >= 0)
+                    SelectedIndex = FindStringExact(value);
+                else
+                    base.Text = value;
+            }
+        }
+    }
 
     public partial class DSkinComboBox : ComboBox { }
 
