@@ -56,7 +56,7 @@ namespace DSkin.Controls
         /// <summary>In a drop-down list the text chooses the item that has it.</summary>
         public override string Text
         {
-            get => base.Text;
+            get => DropDownStyle == ComboBoxStyle.DropDownList && SelectedIndex >= 0 ? GetItemText(SelectedItem) : base.Text;
             set
             {
                 if (DropDownStyle == ComboBoxStyle.DropDownList && FindStringExact(value) >= 0)
