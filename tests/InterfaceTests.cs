@@ -1,9 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Text;
-using System.Threading;
 using EvmeTor.Docking;
 using EvmeTor.Entities;
 using Xunit;
@@ -149,32 +146,14 @@ namespace ICRHandle.Tests
             Assert.Equal(4, Interface.GetRelationLog(url, token).Length);
         }
 
-        /// <summary>A server of the test's own that answers every request with the given body.</summary>
-        private static string Replying(string body)
-        {
-            int port = PlatformFixture.FreePort();
-            var listener = new HttpListener();
-            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-            listener.Start();
-            new Thread(() =>
-            {
-                var context = listener.GetContext();
-                var bytes = Encoding.UTF8.GetBytes(body);
-                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                context.Response.Close();
-                listener.Stop();
-            }) { IsBackground = true }.Start();
-            return "http://127.0.0.1:" + port;
-        }
-
         [Fact]
         public void EnvelopesWithAnotherStatusOrNoBodyGiveNothing()
         {
-            Assert.Null(Interface.GetBrandList(Replying("{\"success\":true,\"status\":403,\"msg\":\"no\",\"response\":[{\"Id\":1}]}"), "t"));
-            Assert.Null(Interface.GetProductList(Replying("{\"success\":true,\"status\":500,\"msg\":\"err\",\"totalCount\":5,\"response\":[]}"), "t", out int count));
+            Assert.Null(Interface.GetBrandList(PlatformFixture.Replying("{\"success\":true,\"status\":403,\"msg\":\"no\",\"response\":[{\"Id\":1}]}"), "t"));
+            Assert.Null(Interface.GetProductList(PlatformFixture.Replying("{\"success\":true,\"status\":500,\"msg\":\"err\",\"totalCount\":5,\"response\":[]}"), "t", out int count));
             Assert.Equal(0, count);
-            Assert.False(Interface.SaveTask(Replying("{\"success\":true,\"status\":401,\"response\":true}"), "t", new TasklistModel()));
-            Assert.Null(Interface.GetBrandList(Replying(""), "t"));
+            Assert.False(Interface.SaveTask(PlatformFixture.Replying("{\"success\":true,\"status\":401,\"response\":true}"), "t", new TasklistModel()));
+            Assert.Null(Interface.GetBrandList(PlatformFixture.Replying(""), "t"));
         }
     }
 }

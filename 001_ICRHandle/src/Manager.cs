@@ -256,7 +256,7 @@ namespace ICRHandle
                     {
                         UploadWorkData(orderNum, workTask, datas);
                         // This is a second pass over rows still flagged as not uploaded after the
-                        // first call.
+                        // first call, that is over the batches the platform did not accept.
                         datas = Program.DBManager.Select<SC_Lv2Lv3Table>(a => a.OrderSN == orderNum && a.UpLoadState == false).OrderBy(a => a.Lv3Code).ToList();
                         if (datas != null && datas.Count > 0)
                         {
@@ -270,7 +270,7 @@ namespace ICRHandle
 
         /// <summary>
         /// Two-level variant of the batching above: bar is the Lv2 code and upBar is empty.
-        /// Failures are only logged, with the platform's reply text.
+        /// Accepted boxes are marked uploaded; failures are logged with the platform's reply text.
         /// </summary>
         private static void UploadWorkData(string orderNum, WorkOrder task, List<SC_Lv2Lv3Table> datas)
         {
@@ -297,6 +297,10 @@ namespace ICRHandle
                                 if (!DockingPlatform.UpLoadBindingData(Program.Settings.NewInterfaceUrl, data, out o, out res))
                                 {
                                     RecordManager.LogWarning($"任务单号为:{orderNum}的关联数据上传失败，{res}");
+                                }
+                                else
+                                {
+                                    Program.DBManager.Instance.Update<SC_Lv2Lv3Table>().Set(a => a.UpLoadState, true).Where(a => listUpdate.Contains(a.Lv3Code)).ExecuteAffrows();
                                 }
                             }
                             catch (Exception ex)
@@ -339,6 +343,10 @@ namespace ICRHandle
                     if (!DockingPlatform.UpLoadBindingData(Program.Settings.NewInterfaceUrl, data, out o, out res))
                     {
                         RecordManager.LogWarning($"任务单号为:{orderNum}的关联数据上传失败，{res}");
+                    }
+                    else
+                    {
+                        Program.DBManager.Instance.Update<SC_Lv2Lv3Table>().Set(a => a.UpLoadState, true).Where(a => listUpdate.Contains(a.Lv3Code)).ExecuteAffrows();
                     }
                 }
                 catch (Exception ex)

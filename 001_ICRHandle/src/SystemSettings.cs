@@ -10,7 +10,7 @@ namespace ICRHandle
     public class SystemSettings : SettingsBase<SystemSettings>
     {
         [Category("Interface"), Description("接口地址(在线检测)。")]
-        public string InterfaceUrl { get; set; } = "http://127.0.0.1:8090";
+        public string InterfaceUrl { get; set; } = "http://127.0.0.1";
 
         [Category("Interface"), Description("关联数据上传地址。")]
         public string NewInterfaceUrl { get; set; } = "http://127.0.0.1:8090";

@@ -30,8 +30,8 @@ namespace Platform
 
         public Action<string> Log { get; set; } = s => { };
 
-        /// <summary>The uploaded links (/api/front/link/bar), as posted.</summary>
-        public List<JObject> Links { get; } = new List<JObject>();
+        /// <summary>The accepted link uploads (/api/front/link/bar), one list of items a request.</summary>
+        public List<List<JObject>> LinkUploads { get; } = new List<List<JObject>>();
 
         /// <summary>What each plasma upload stored, by endpoint name.</summary>
         public Dictionary<string, List<JToken>> PlasmaUploads { get; } = new Dictionary<string, List<JToken>>();
@@ -379,8 +379,8 @@ namespace Platform
             var bad = items.FirstOrDefault(i => required.Any(f => string.IsNullOrEmpty((string)i[f])));
             if (items.Count == 0 || bad != null)
                 return new JObject { ["status_code"] = 400, ["message"] = items.Count == 0 ? "上传数据为空" : "关联数据缺少字段:" + bad, ["data"] = null };
-            Links.AddRange(items);
-            Log($"link upload: {items.Count} items stored, {Links.Count} in all");
+            LinkUploads.Add(items);
+            Log($"link upload: {items.Count} items stored, {LinkUploads.Sum(u => u.Count)} in all");
             return new JObject { ["status_code"] = 200, ["message"] = $"上传成功{items.Count}条", ["data"] = items.Count };
         }
 
