@@ -1,0 +1,89 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using DSkin.Controls;
+using DSkin.DirectUI;
+using HandyProcess;
+using ProtocolType = HandyProcess.ProtocolType;
+using Xunit;
+
+namespace ICRHandle.Tests
+{
+    public class LineTests : IDisposable
+    {
+        private readonly TestEnvironment env = new TestEnvironment();
+        private readonly MainForm main;
+
+        public LineTests()
+        {
+            main = Ui.Shown(new MainForm());
+        }
+
+        public void Dispose()
+        {
+            main.StopLine();
+            main.Dispose();
+            env.Dispose();
+        }
+
+        private string[] Messages() => Ui.Get<DSkinListBox>(main, "dListBoxMessages").Items.Cast<DuiBaseControl>()
+            .Select(i => i.Controls.OfType<DuiTextBox>().Single().Text.Substring(9)).ToArray();
+
+        [Fact]
+        public void TheLineChecksEachScannedCodeAndCountsIt()
+        {
+            var scanner = new TcpListener(IPAddress.Loopback, 0);
+            scanner.Start();
+            Program.Parameter.PmSBC = new ProtocolModel { Type = ProtocolType.TCPIP, IPAdress = "127.0.0.1", IPPort = ((IPEndPoint)scanner.LocalEndpoint).Port };
+
+            Assert.True(main.StartLine());
+            using (var device = scanner.AcceptTcpClient())
+            {
+                var codes = Encoding.ASCII.GetBytes("http://t.cn/a/ABCDEFGHIJ0123456789\r\nSHORT\r\nABCDEFGHIJ0123456789\r\nABCDEFGHIJ9876543210\r\n");
+                device.GetStream().Write(codes, 0, codes.Length);
+                Ui.Pump(() => main.Counter.TotalQuantity == 4);
+                Ui.Pump(() => false, 200);
+            }
+            Assert.Equal(new[] { 4, 2, 2 }, new[] { main.Counter.TotalQuantity, main.Counter.PassQuantity, main.Counter.FailQuantity });
+            Assert.Contains("总数:4  合格:2  失败:2", Ui.Get<DSkinLabel>(main, "dLabelCounter").Text);
+            main.StopLine();
+            scanner.Stop();
+            Assert.Equal(new[] { "生产线已启动", "[1] ABCDEFGHIJ0123456789 合格", "[2] SHORT 长度错误(5/20)", "[3] ABCDEFGHIJ0123456789 重码", "[4] ABCDEFGHIJ9876543210 合格", "生产线已停止" },
+                Messages().Skip(1).ToArray());
+        }
+
+        [Fact]
+        public void Lv1RulesFollowTheParameters()
+        {
+            bool Check(string code)
+            {
+                var args = new DataCheckSortEventArgs<string>(1, code);
+                main.OnDataCheckEvent(this, args);
+                return args.Result;
+            }
+            Program.Parameter.Lv1CodeLength = 4;
+            Program.Parameter.Lv1SplitChar = '=';
+            Assert.True(Check("http://t.cn/?c=A/B1"));
+            Assert.False(Check("A/B1"));
+            Assert.False(Check("A/B12"));
+            Program.Parameter.Lv1CheckEnable = false;
+            Assert.True(Check("x=A/B1"));
+        }
+
+        [Fact]
+        public void UnreachableScannerOrPortRefusesToStart()
+        {
+            Program.Parameter.PmSBC = new ProtocolModel { Type = ProtocolType.TCPIP, IPAdress = "127.0.0.1", IPPort = PlatformFixture.FreePort() };
+            Assert.False(main.StartLine());
+            Program.Parameter.PmSBC = new ProtocolModel { Type = ProtocolType.None };
+            Program.Parameter.PmPLC = new ProtocolModel { Type = ProtocolType.RS232, ComPort = 99, Baudrate = 9600 };
+            Assert.False(main.StartLine());
+            var messages = Messages();
+            Assert.Contains("相机连接失败,请检查参数设置和硬件连接!", messages);
+            Assert.Contains(messages, m => m.StartsWith("IO设备连接失败,请检查参数设置和硬件连接!"));
+            Assert.Equal(2, messages.Count(m => m == "生产线启动失败"));
+        }
+    }
+}
