@@ -29,7 +29,8 @@ namespace ICRHandle.Tests
             Program.DBManager.Insert(new List<GD_WorkOrder> { Order("SN1", "NO1", "P01"), Order("SN2", "NO2", "P02"), Order("SN3", "NO3", "P09") });
         }
 
-        private static void Choose(OrderCheckedForm form, int row, bool hardware = true)
+        /// <summary>Chooses a row and a hardware preset in an order or task picker and confirms.</summary>
+        private static void Choose(Form form, int row, bool hardware = true)
         {
             var grid = Ui.Get<DSkinGridList>(form, "dGridListData");
             if (row >= 0)
@@ -169,15 +170,6 @@ namespace ICRHandle.Tests
                 new GoodsModel { GoodsID = 70, ProductID = 7, cengNum = 3, twoNum = 6, threeNum = 12 },
                 new GoodsModel { GoodsID = 80, ProductID = 8, cengNum = 2, twoNum = 24, threeNum = 0 },
             });
-        }
-
-        private static void Choose(TaskListForm form, int row, bool hardware = true)
-        {
-            var grid = Ui.Get<DSkinGridList>(form, "dGridListData");
-            if (row >= 0)
-                grid.Select(grid.Rows[row]);
-            Ui.Get<DCSkinComboBox>(form, "dComboBoxHardware").SelectedIndex = hardware ? 0 : -1;
-            Ui.Click(form, "dButtonOK");
         }
 
         [Fact]

@@ -112,7 +112,7 @@ namespace FreeSql
             return command;
         }
 
-        internal int Execute(string sql, IList<object> parameters)
+        private T Run<T>(string sql, IList<object> parameters, Func<SqliteCommand, T> run)
         {
             lock (sync)
             {
@@ -120,10 +120,12 @@ namespace FreeSql
                 {
                     connection.Open();
                     using (var command = Command(connection, sql, parameters))
-                        return command.ExecuteNonQuery();
+                        return run(command);
                 }
             }
         }
+
+        internal int Execute(string sql, IList<object> parameters) => Run(sql, parameters, c => c.ExecuteNonQuery());
 
         /// <summary>Runs several statements in one transaction and returns the rows they changed.</summary>
         internal int ExecuteBatch(string sql, IEnumerable<IList<object>> rows)
@@ -148,51 +150,35 @@ namespace FreeSql
             }
         }
 
-        internal object Scalar(string sql, IList<object> parameters)
-        {
-            lock (sync)
-            {
-                using (var connection = new SqliteConnection(connectionString))
-                {
-                    connection.Open();
-                    using (var command = Command(connection, sql, parameters))
-                        return command.ExecuteScalar();
-                }
-            }
-        }
+        internal object Scalar(string sql, IList<object> parameters) => Run(sql, parameters, c => c.ExecuteScalar());
 
         /// <summary>Reads each row as one entity per table, the columns of table i prefixed "t{i}_".</summary>
         internal List<object[]> Query(string sql, IList<object> parameters, params Type[] types)
         {
-            var result = new List<object[]>();
-            lock (sync)
+            return Run(sql, parameters, command =>
             {
-                using (var connection = new SqliteConnection(connectionString))
+                var result = new List<object[]>();
+                using (var reader = command.ExecuteReader())
                 {
-                    connection.Open();
-                    using (var command = Command(connection, sql, parameters))
-                    using (var reader = command.ExecuteReader())
+                    while (reader.Read())
                     {
-                        while (reader.Read())
+                        var row = new object[types.Length];
+                        for (int t = 0; t < types.Length; t++)
                         {
-                            var row = new object[types.Length];
-                            for (int t = 0; t < types.Length; t++)
-                            {
-                                var table = Table(types[t]);
-                                int key = reader.GetOrdinal($"t{t}_{table.Columns[0].Name}");
-                                if (reader.IsDBNull(key) && types.Length > 1 && t > 0 && AllNull(reader, table, t))
-                                    continue;
-                                var entity = Activator.CreateInstance(types[t]);
-                                foreach (var column in table.Columns)
-                                    column.SetValue(entity, FromDb(reader[$"t{t}_{column.Name}"], column.PropertyType));
-                                row[t] = entity;
-                            }
-                            result.Add(row);
+                            var table = Table(types[t]);
+                            int key = reader.GetOrdinal($"t{t}_{table.Columns[0].Name}");
+                            if (reader.IsDBNull(key) && types.Length > 1 && t > 0 && AllNull(reader, table, t))
+                                continue;
+                            var entity = Activator.CreateInstance(types[t]);
+                            foreach (var column in table.Columns)
+                                column.SetValue(entity, FromDb(reader[$"t{t}_{column.Name}"], column.PropertyType));
+                            row[t] = entity;
                         }
+                        result.Add(row);
                     }
                 }
-            }
-            return result;
+                return result;
+            });
         }
 
         private static bool AllNull(SqliteDataReader reader, TableInfo table, int t)
