@@ -83,7 +83,7 @@ namespace ICRHandle.Tests
         }
 
         private static GridListModify FindTemplate(DSkinGridList grid, int row) =>
-            grid.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).ElementAt(row).Controls.OfType<GridListModify>().Single();
+            grid.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).SelectMany(r => r.Controls.OfType<GridListModify>()).ElementAt(row);
 
         [Fact]
         public void GridDeleteRefusesAnOrderWithLinksAndDeletesAfterYes()

@@ -50,14 +50,13 @@ namespace DSkin.Controls
     public partial class DSkinGridList : Panel, ISupportInitialize
     {
         private object dataSource;
-        private readonly Panel header = new Panel { Dock = DockStyle.Top };
+        private readonly Panel header = new Panel();
         private readonly Panel body = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
 
         public DSkinGridList()
         {
             Columns = new ColumnCollection(this);
             Controls.Add(body);
-            Controls.Add(header);
         }
 
         public ColumnCollection Columns { get; }
@@ -116,7 +115,6 @@ namespace DSkin.Controls
         {
             SuspendLayout();
             header.Controls.Clear();
-            header.Height = ColumnHeight;
             int x = 0;
             foreach (var column in Columns)
             {
@@ -128,12 +126,16 @@ namespace DSkin.Controls
                 x += column.Width;
             }
 
-            // Old rows are only taken off: a rebuild may run inside a click on one of them.
+            // Old rows are only taken off: a rebuild may run inside a click on one of them. The
+            // header scrolls sideways with the rows.
             body.Controls.Clear();
+            body.AutoScrollPosition = Point.Empty;
+            header.Size = new Size(Math.Max(x, 1), ColumnHeight);
+            body.Controls.Add(header);
             Rows.Clear();
             SelectedItem = null;
             SelectedItems.Clear();
-            int y = 0;
+            int y = ColumnHeight;
             foreach (var item in (dataSource as IEnumerable)?.Cast<object>() ?? Enumerable.Empty<object>())
             {
                 var row = new DSkinGridListRow { Item = item };
