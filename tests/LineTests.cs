@@ -28,6 +28,8 @@ namespace ICRHandle.Tests
             env.Dispose();
         }
 
+        private BindingCounter Counter => Ui.Get<BindingProcess>(main, "bindingProcess").Counter;
+
         private string[] Messages() => Ui.Get<DSkinListBox>(main, "dListBoxMessages").Items.Cast<DuiBaseControl>()
             .Select(i => i.Controls.OfType<DuiTextBox>().Single().Text.Substring(9)).ToArray();
 
@@ -43,10 +45,10 @@ namespace ICRHandle.Tests
             {
                 var codes = Encoding.ASCII.GetBytes("http://t.cn/a/ABCDEFGHIJ0123456789\r\nSHORT\r\nABCDEFGHIJ0123456789\r\nABCDEFGHIJ9876543210\r\n");
                 device.GetStream().Write(codes, 0, codes.Length);
-                Ui.Pump(() => main.Counter.TotalQuantity == 4);
+                Ui.Pump(() => Counter.TotalQuantity == 4);
                 Ui.Pump(() => false, 200);
             }
-            Assert.Equal(new[] { 4, 2, 2 }, new[] { main.Counter.TotalQuantity, main.Counter.PassQuantity, main.Counter.FailQuantity });
+            Assert.Equal(new[] { 4, 2, 2 }, new[] { Counter.TotalQuantity, Counter.PassQuantity, Counter.FailQuantity });
             Assert.Contains("总数:4  合格:2  失败:2", Ui.Get<DSkinLabel>(main, "dLabelCounter").Text);
             main.StopLine();
             scanner.Stop();

@@ -61,10 +61,6 @@ namespace ICRHandle
         /// </summary>
         public ListBoxTaskList Messages { get; }
 
-        public BindingCounter Counter => bindingProcess?.Counter;
-
-        public DSkinButton Button(string text) => buttons[text];
-
         private void AddButton(string text, EventHandler click)
         {
             var button = new DSkinButton { Text = text, Size = new Size(96, 36), ForeColor = Color.White, BaseColor = Color.FromArgb(35, 159, 253), Margin = new Padding(4) };

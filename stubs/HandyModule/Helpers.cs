@@ -40,7 +40,6 @@ namespace HandyModule
     public class PingResult
     {
         public bool Status { get; set; }
-        public long RoundtripTime { get; set; }
     }
 
     public static class PingHelper
@@ -56,11 +55,7 @@ namespace HandyModule
                     try
                     {
                         var reply = ping.Send(host, timeout);
-                        if (reply != null && reply.Status == IPStatus.Success)
-                        {
-                            result.Status = true;
-                            result.RoundtripTime = reply.RoundtripTime;
-                        }
+                        result.Status = reply != null && reply.Status == IPStatus.Success;
                     }
                     catch (Exception) { }
                     if (!result.Status)
