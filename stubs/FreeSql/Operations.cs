@@ -57,10 +57,11 @@ namespace FreeSql
 
         private List<T1> Read(int rows)
         {
+            var values = new List<object>(parameters) { rows };
             string sql = $"SELECT {SqliteFreeSql.ColumnList(orm.Table(typeof(T1)), 0)}{From()}"
                 + (order.Count > 0 ? " ORDER BY " + string.Join(", ", order) : "")
-                + (rows >= 0 ? " LIMIT " + rows : "");
-            return orm.Query(sql, parameters, typeof(T1)).Select(r => (T1)r[0]).ToList();
+                + " LIMIT @p" + parameters.Count;
+            return orm.Query(sql, values, typeof(T1)).Select(r => (T1)r[0]).ToList();
         }
     }
 
