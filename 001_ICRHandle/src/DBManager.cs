@@ -16,7 +16,6 @@ namespace ICRHandle
             FileName = fileName;
             Instance = new FreeSqlBuilder()
                 .UseConnectionString(DataType.Sqlite, $"Data Source={fileName}")
-                .UseAutoSyncStructure(true)
                 .Build();
         }
 

@@ -18,9 +18,6 @@ namespace FreeSql
             return this;
         }
 
-        /// <summary>Tables are created from their entities on first use (always on here).</summary>
-        public FreeSqlBuilder UseAutoSyncStructure(bool value) => this;
-
         public IFreeSql Build() => new SqliteFreeSql(connectionString);
     }
 

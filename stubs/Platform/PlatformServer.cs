@@ -36,7 +36,7 @@ namespace Platform
         /// <summary>What each plasma upload stored, by endpoint name.</summary>
         public Dictionary<string, List<JToken>> PlasmaUploads { get; } = new Dictionary<string, List<JToken>>();
 
-        public JArray Table(string name) => (JArray)(data[name] ?? (data[name] = new JArray()));
+        private JArray Table(string name) => (JArray)(data[name] ?? (data[name] = new JArray()));
 
         public void Start(int port)
         {
