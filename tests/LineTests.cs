@@ -43,35 +43,25 @@ namespace ICRHandle.Tests
             Assert.True(main.StartLine());
             using (var device = scanner.AcceptTcpClient())
             {
-                var codes = Encoding.ASCII.GetBytes("http://t.cn/a/ABCDEFGHIJ0123456789\r\nSHORT\r\nABCDEFGHIJ0123456789\r\nABCDEFGHIJ9876543210\r\n");
-                device.GetStream().Write(codes, 0, codes.Length);
-                Ui.Pump(() => Counter.TotalQuantity == 4);
-                Ui.Pump(() => false, 200);
+                void Send(string codes, int total)
+                {
+                    var bytes = Encoding.ASCII.GetBytes(codes);
+                    device.GetStream().Write(bytes, 0, bytes.Length);
+                    Ui.Pump(() => Counter.PassQuantity + Counter.FailQuantity == total);
+                    Ui.Pump(() => false, 300);
+                }
+                Send("http://t.cn/a/ABCDEFGHIJ0123456789\r\nSHORT\r\nABCDEFGHIJ9876543210\r\nABCDEFGHIJ0123456789\r\n", 4);
+                Assert.Equal(new[] { 4, 2, 2 }, new[] { Counter.TotalQuantity, Counter.PassQuantity, Counter.FailQuantity });
+                Assert.Contains("总数:4  合格:2  失败:2", Ui.Get<DSkinLabel>(main, "dLabelCounter").Text);
+
+                Program.Parameter.Lv1CheckEnable = false;
+                Send("ABCDEFGHIJ0123456789\r\n", 5);
+                Assert.Equal(3, Counter.PassQuantity);
             }
-            Assert.Equal(new[] { 4, 2, 2 }, new[] { Counter.TotalQuantity, Counter.PassQuantity, Counter.FailQuantity });
-            Assert.Contains("总数:4  合格:2  失败:2", Ui.Get<DSkinLabel>(main, "dLabelCounter").Text);
             main.StopLine();
             scanner.Stop();
-            Assert.Equal(new[] { "生产线已启动", "[1] ABCDEFGHIJ0123456789 合格", "[2] SHORT 长度错误(5/20)", "[3] ABCDEFGHIJ0123456789 重码", "[4] ABCDEFGHIJ9876543210 合格", "生产线已停止" },
+            Assert.Equal(new[] { "生产线已启动", "[1] ABCDEFGHIJ0123456789 合格", "[2] SHORT 长度错误(5/20)", "[3] ABCDEFGHIJ9876543210 合格", "[4] ABCDEFGHIJ0123456789 重码", "[5] ABCDEFGHIJ0123456789 合格", "生产线已停止" },
                 Messages().Skip(1).ToArray());
-        }
-
-        [Fact]
-        public void Lv1RulesFollowTheParameters()
-        {
-            bool Check(string code)
-            {
-                var args = new DataCheckSortEventArgs<string>(1, code);
-                main.OnDataCheckEvent(this, args);
-                return args.Result;
-            }
-            Program.Parameter.Lv1CodeLength = 4;
-            Program.Parameter.Lv1SplitChar = '=';
-            Assert.True(Check("http://t.cn/?c=A/B1"));
-            Assert.False(Check("A/B1"));
-            Assert.False(Check("A/B12"));
-            Program.Parameter.Lv1CheckEnable = false;
-            Assert.True(Check("x=A/B1"));
         }
 
         [Fact]

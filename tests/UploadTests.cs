@@ -66,6 +66,9 @@ namespace ICRHandle.Tests
         {
             Order("SN3", "6:72:288");
             Links("SN3", 6, 100);
+            OrderManager.OrderInfo.OrderSN = "TASK-SN3";
+            main.UploadLinks();
+            Assert.Equal(new[] { "请先选择工单！" }, env.Shown);
             OrderManager.OrderInfo.OrderSN = "SN3";
             main.UploadLinks();
             Ui.Pump(() => Application.OpenForms.OfType<DisplayTipsForm>().Any(), 20000);

@@ -24,6 +24,7 @@ namespace ICRHandle
         private readonly ComboBox dComboBoxTeam = new ComboBox { Width = 160, DropDownStyle = ComboBoxStyle.DropDownList, Margin = new Padding(6, 10, 0, 0) };
         private readonly Dictionary<string, DSkinButton> buttons = new Dictionary<string, DSkinButton>();
         private readonly HashSet<string> scannedCodes = new HashSet<string>();
+        private readonly Timer counterTimer = new Timer { Interval = 100 };
         private BindingProcess bindingProcess;
 
         public MainForm()
@@ -54,6 +55,7 @@ namespace ICRHandle
             Controls.Add(dLabelCounter);
             Controls.Add(dPanelButtons);
             Load += MainForm_Load;
+            counterTimer.Tick += (s, e) => ShowCounter();
         }
 
         /// <summary>
@@ -237,7 +239,7 @@ namespace ICRHandle
         public void UploadLinks()
         {
             string orderSN = OrderManager.OrderInfo.OrderSN;
-            if (string.IsNullOrEmpty(orderSN))
+            if (string.IsNullOrEmpty(orderSN) || Program.DBManager.Select<GD_WorkOrder>(o => o.OrderSN == orderSN).Count == 0)
             {
                 MessageBoxTips.Show("请先选择工单！", "消 息");
                 return;
@@ -269,7 +271,7 @@ namespace ICRHandle
             }
             bindingProcess.StartJob();
             AddMessage("生产线已启动");
-            ShowCounter();
+            counterTimer.Start();
             return true;
         }
 
@@ -279,6 +281,8 @@ namespace ICRHandle
                 return;
             bindingProcess.StopJob();
             bindingProcess.CloseConnect();
+            counterTimer.Stop();
+            ShowCounter();
             bindingProcess = null;
             AddMessage("生产线已停止");
         }
@@ -301,7 +305,6 @@ namespace ICRHandle
                 e.Message = "合格";
             }
             AddMessage($"[{e.Index}] {code} {e.Message}", !e.Result);
-            BeginInvoke(new Action(ShowCounter));
         }
 
         private void ShowCounter()

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using HandyModule;
 using ICRHandle.Properties;
@@ -27,12 +28,22 @@ namespace ICRHandle
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += OnThreadException;
 
             Settings = SystemSettings.Load();
             Parameter = ParametersConfig.Load();
             DBManager = new DBManager(Helpers.GetAbsolutePath(Settings.DatabasePath));
 
             Application.Run(new LoadForm());
+        }
+
+        /// <summary>
+        /// An error in a window's handler is logged and shown, and the program goes on.
+        /// </summary>
+        private static void OnThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            RecordManager.LogWarning(e.Exception.ToString());
+            MessageBoxTips.Show(e.Exception.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }

@@ -30,8 +30,6 @@ namespace DSkin.Controls
     public class DSkinGridListRow
     {
         public List<DSkinGridListCell> Cells { get; } = new List<DSkinGridListCell>();
-        /// <summary>The DataSource item the row shows.</summary>
-        public object Item { get; internal set; }
         internal Panel View;
     }
 
@@ -130,6 +128,7 @@ namespace DSkin.Controls
             // header scrolls sideways with the rows.
             body.Controls.Clear();
             body.AutoScrollPosition = Point.Empty;
+            header.Location = Point.Empty;
             header.Size = new Size(Math.Max(x, 1), ColumnHeight);
             body.Controls.Add(header);
             Rows.Clear();
@@ -138,7 +137,7 @@ namespace DSkin.Controls
             int y = ColumnHeight;
             foreach (var item in (dataSource as IEnumerable)?.Cast<object>() ?? Enumerable.Empty<object>())
             {
-                var row = new DSkinGridListRow { Item = item };
+                var row = new DSkinGridListRow();
                 row.View = new Panel { Location = new Point(0, y), Size = new Size(Math.Max(x, 1), RowHeight), BackColor = BackColor };
                 x = 0;
                 foreach (var column in Columns)
