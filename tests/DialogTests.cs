@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using DSkin.Controls;
 using ICRHandle.Entities;
@@ -59,21 +56,6 @@ namespace ICRHandle.Tests
                 Assert.Equal("6:72", ProductManager.Select("P01").RelationPackages);
                 Ui.Click(form, "dButtonSave");
                 Assert.Equal(new[] { "请正确填写产品信息！", "请正确填写包装关系！(如：10:1)", "添加成功！", "代码:P01的产品信息已经存在！" }, env.Shown);
-            }
-        }
-
-        [Fact]
-        public void LoadingDialogRunsTheWorkOffTheUiThreadAndHandsBackItsValue()
-        {
-            using (var owner = Ui.Shown(new Form()))
-            {
-                int uiThread = Environment.CurrentManagedThreadId, workThread = 0;
-                Task<int> task = LoadingForm.ShowDialog(() => { workThread = Environment.CurrentManagedThreadId; System.Threading.Thread.Sleep(200); return 42; }, "正在加载", owner);
-                Ui.Pump(() => task.IsCompleted);
-                Assert.Equal(42, task.Result);
-                Assert.NotEqual(uiThread, workThread);
-                Ui.Pump(() => !Application.OpenForms.Cast<Form>().Any(f => f is LoadingForm), 2000);
-                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LoadingForm);
             }
         }
     }

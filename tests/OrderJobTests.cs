@@ -105,36 +105,39 @@ namespace ICRHandle.Tests
         }
 
         [Fact]
-        public void OrderModifyFormSavesTheEditedOrderAndRefusesBadInput()
+        public void GridEditSavesTheEditedOrderAndRefusesBadInput()
         {
             Seed();
-            var order = Program.DBManager.Select<GD_WorkOrder>(o => o.OrderSN == "SN1")[0];
-            using (var form = Ui.Shown(new OrderModifyForm(order)))
+            string product = null, team = null;
+            using (var grid = Ui.Shown(new OrderCheckedForm()))
             {
-                Assert.Equal("P01 Milk", Ui.Get<DCSkinComboBox>(form, "dComboBoxProductInfo").Text);
-                Assert.Equal("T01 Day", Ui.Get<DCSkinComboBox>(form, "dComboBoxTeamInfo").Text);
-                var batch = Ui.Get<DSkinTextBox>(form, "dTextBoxBatchNo");
-                var orderNo = Ui.Get<DSkinTextBox>(form, "dTextBoxOrderNo");
-                var produce = Ui.Get<DSkinDateTimePicker>(form, "dDtpProduceDate");
-                var expired = Ui.Get<DSkinDateTimePicker>(form, "dDtpExpiredDate");
+                Ui.WhenShown<OrderModifyForm>(form =>
+                {
+                    product = Ui.Get<DCSkinComboBox>(form, "dComboBoxProductInfo").Text;
+                    team = Ui.Get<DCSkinComboBox>(form, "dComboBoxTeamInfo").Text;
+                    var batch = Ui.Get<DSkinTextBox>(form, "dTextBoxBatchNo");
+                    var orderNo = Ui.Get<DSkinTextBox>(form, "dTextBoxOrderNo");
+                    var produce = Ui.Get<DSkinDateTimePicker>(form, "dDtpProduceDate");
 
-                batch.Text = "";
-                Ui.Click(form, "dButtonSave");
-                batch.Text = "B-EDIT";
-                orderNo.Text = "NO2";
-                Ui.Click(form, "dButtonSave");
-                orderNo.Text = "NO1-EDIT";
-                var equal = expired.Value;
-                produce.Value = equal;
-                Ui.Click(form, "dButtonSave");
-                Assert.Equal(new[] { "请填写正确的工单信息！", "此工单编号已经存在工单表中！NO2", "生产日期与有效日期不能为同一天！" }, env.Shown);
+                    batch.Text = "";
+                    Ui.Click(form, "dButtonSave");
+                    batch.Text = "B-EDIT";
+                    orderNo.Text = "NO2";
+                    Ui.Click(form, "dButtonSave");
+                    orderNo.Text = "NO1-EDIT";
+                    produce.Value = Ui.Get<DSkinDateTimePicker>(form, "dDtpExpiredDate").Value;
+                    Ui.Click(form, "dButtonSave");
 
-                produce.Value = new DateTime(2026, 2, 1);
-                Ui.Get<DCSkinComboBox>(form, "dComboBoxProductInfo").Text = "P02 Tea";
-                Ui.Get<DCSkinComboBox>(form, "dComboBoxTeamInfo").Text = "T02 Night";
-                Ui.Click(form, "dButtonSave");
-                Assert.Equal(DialogResult.OK, form.DialogResult);
+                    produce.Value = new DateTime(2026, 2, 1);
+                    Ui.Get<DCSkinComboBox>(form, "dComboBoxProductInfo").Text = "P02 Tea";
+                    Ui.Get<DCSkinComboBox>(form, "dComboBoxTeamInfo").Text = "T02 Night";
+                    Ui.Click(form, "dButtonSave");
+                });
+                SendFromGrid(grid, 0, "dButtonEdit");
+                Assert.Contains("NO1-EDIT", Ui.Get<DSkinGridList>(grid, "dGridListData").Rows.Select(r => r.Cells[1].Value));
             }
+            Assert.Equal(new[] { "P01 Milk", "T01 Day" }, new[] { product, team });
+            Assert.Equal(new[] { "请填写正确的工单信息！", "此工单编号已经存在工单表中！NO2", "生产日期与有效日期不能为同一天！" }, env.Shown);
             var saved = Program.DBManager.Select<GD_WorkOrder>(o => o.OrderSN == "SN1").Single();
             Assert.Equal(new[] { "NO1-EDIT", "B-EDIT", "P02", "40:120", "T02" }, new[] { saved.OrderNo, saved.BatchNo, saved.ProductCode, saved.PackingRatio, saved.TeamCode });
             Assert.Equal(3, Program.DBManager.Select<GD_WorkOrder>().Count);
@@ -230,16 +233,25 @@ namespace ICRHandle.Tests
         {
             Seed();
             using (var main = Ui.Shown(new MainForm()))
-            using (var form = Ui.Shown(new TeamModifyForm(WorkTeamManager.Select("T02"))))
             {
-                Assert.Equal(new object[] { "T01 Day", "T02 Night" }, Ui.Get<ComboBox>(main, "dComboBoxTeam").Items.Cast<object>().ToArray());
-                Ui.Get<DSkinTextBox>(form, "dTextBoxName").Text = "Late";
-                Ui.Click(form, "dButtonSave");
-                Ui.Get<DSkinTextBox>(form, "dTextBoxMember").Text = "3";
-                Ui.Get<DSkinTextBox>(form, "dTextBoxDuration").Text = "8h";
-                Ui.Click(form, "dButtonSave");
+                var combo = Ui.Get<DCSkinComboBox>(main, "dComboBoxTeam");
+                Assert.Equal(new object[] { "T01 Day", "T02 Night" }, combo.Items.Cast<object>().ToArray());
+                combo.SelectedIndex = 1;
+                string name = null;
+                Ui.WhenShown<TeamModifyForm>(form =>
+                {
+                    name = Ui.Get<DSkinTextBox>(form, "dTextBoxName").Text;
+                    Ui.Get<DSkinTextBox>(form, "dTextBoxName").Text = "Late";
+                    Ui.Click(form, "dButtonSave");
+                    Ui.Get<DSkinTextBox>(form, "dTextBoxMember").Text = "3";
+                    Ui.Get<DSkinTextBox>(form, "dTextBoxDuration").Text = "8h";
+                    Ui.Click(form, "dButtonSave");
+                });
+                Ui.Get<FlowLayoutPanel>(main, "dPanelButtons").Controls.OfType<DSkinButton>().Single(b => b.Text == "修改班组").PerformClick();
+                Assert.Equal("Night", name);
                 Assert.Equal(new[] { "请正确填写班组信息！", "修改成功！" }, env.Shown);
                 Assert.Equal("Late", WorkTeamManager.Select("T02").Name);
+                Assert.Equal(new object[] { "T01 Day", "T02 Late" }, combo.Items.Cast<object>().ToArray());
             }
         }
     }

@@ -29,9 +29,9 @@ namespace ICRHandle.Tests
         {
             using (var main = Ui.Shown(new MainForm()))
             {
-                var buttons = Ui.Get<System.Collections.Generic.Dictionary<string, DSkinButton>>(main, "buttons");
-                Assert.Equal(new[] { "同步任务", "选择任务", "选择工单", "批次日期", "产品查询", "新增产品", "修改班组", "异常处理", "导入码包", "上传关联", "启动", "停止" }, buttons.Keys);
-                Assert.All(buttons.Values, b => Assert.True(b.Visible));
+                var buttons = Ui.Get<FlowLayoutPanel>(main, "dPanelButtons").Controls.OfType<DSkinButton>().ToList();
+                Assert.Equal(new[] { "同步任务", "选择任务", "选择工单", "批次日期", "产品查询", "新增产品", "修改班组", "异常处理", "导入码包", "上传关联", "启动", "停止" }, buttons.Select(b => b.Text));
+                Assert.All(buttons, b => Assert.True(b.Visible));
                 var list = Ui.Get<DSkinListBox>(main, "dListBoxMessages");
                 int before = list.Items.Count;
                 main.Messages.AddSubItems("扫码完成");

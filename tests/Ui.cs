@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -31,6 +32,26 @@ namespace ICRHandle.Tests
                 Thread.Sleep(10);
             }
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs act on the dialog of type T once it shows; a modal dialog's own loop runs it. A
+        /// dialog act leaves open is closed.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Dispose();
+                act(form);
+                if (form.Visible)
+                    form.Close();
+            };
+            timer.Start();
         }
 
         public static T Shown<T>(T form) where T : Form

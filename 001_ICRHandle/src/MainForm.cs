@@ -21,8 +21,7 @@ namespace ICRHandle
         private readonly FlowLayoutPanel dPanelButtons = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 96, Padding = new Padding(6), BackColor = Color.Transparent };
         private readonly DSkinLabel dLabelCounter = new DSkinLabel { Dock = DockStyle.Top, Height = 28, ForeColor = Color.White, TextAlign = ContentAlignment.MiddleLeft };
         private readonly DSkinListBox dListBoxMessages = new DSkinListBox { Dock = DockStyle.Fill, BackColor = Color.White };
-        private readonly ComboBox dComboBoxTeam = new ComboBox { Width = 160, DropDownStyle = ComboBoxStyle.DropDownList, Margin = new Padding(6, 10, 0, 0) };
-        private readonly Dictionary<string, DSkinButton> buttons = new Dictionary<string, DSkinButton>();
+        private readonly DCSkinComboBox dComboBoxTeam = new DCSkinComboBox { Width = 160, DropDownStyle = ComboBoxStyle.DropDownList, DrawMode = DrawMode.OwnerDrawFixed, Margin = new Padding(6, 10, 0, 0) };
         private readonly HashSet<string> scannedCodes = new HashSet<string>();
         private readonly Timer counterTimer = new Timer { Interval = 100 };
         private BindingProcess bindingProcess;
@@ -67,7 +66,6 @@ namespace ICRHandle
         {
             var button = new DSkinButton { Text = text, Size = new Size(96, 36), ForeColor = Color.White, BaseColor = Color.FromArgb(35, 159, 253), Margin = new Padding(4) };
             button.Click += click;
-            buttons[text] = button;
             dPanelButtons.Controls.Add(button);
         }
 

@@ -187,14 +187,9 @@ namespace DSkin.Controls
         }
     }
 
-    /// <summary>A tab button; a click selects it.</summary>
+    /// <summary>A tab button. Only CustomTabItem, which no screen shows, derives from it: the members it compiles with.</summary>
     public partial class DSkinTabItem : Control
     {
-        public DSkinTabItem()
-        {
-            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
-        }
-
         public bool Selected { get; set; }
         public Image Image { get; set; }
         public Point ImageOffset { get; set; }
@@ -202,32 +197,5 @@ namespace DSkin.Controls
         public Color BaseColor { get => BackColor; set => BackColor = value; }
 
         protected virtual void OnStartPaint(EventArgs e) { }
-
-        protected override void OnClick(EventArgs e)
-        {
-            if (Parent != null)
-            {
-                foreach (Control control in Parent.Controls)
-                {
-                    if (control is DSkinTabItem item && item != this && item.Selected)
-                    {
-                        item.Selected = false;
-                        item.Invalidate();
-                    }
-                }
-            }
-            Selected = true;
-            Invalidate();
-            base.OnClick(e);
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            OnStartPaint(e);
-            base.OnPaint(e);
-            if (Image != null)
-                e.Graphics.DrawImage(Image, new Rectangle(ImageOffset, ImageSize.IsEmpty ? Image.Size : ImageSize));
-            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.Bottom);
-        }
     }
 }

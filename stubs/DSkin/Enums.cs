@@ -1,32 +1,29 @@
 // Stand-in for DSkin (WinForms skin library, not available here): the enums the project names.
 namespace DSkin
 {
-    public enum ResizeGridLocation { BottomRight, BottomLeft, TopRight, TopLeft }
-    public enum TextShowModes { Default, Halo, None }
+    public enum ResizeGridLocation { BottomRight }
+    public enum TextShowModes { Default }
 }
 
 namespace DSkin.Common
 {
-    public enum RoundStyle { None, All, Top, Bottom, Left, Right }
+    public enum RoundStyle { None }
 }
 
 namespace DSkin.Controls
 {
-    public enum GridLineShowModes { None, ShowHLine, ShowVLine, ShowAll }
-    public enum NewDatetimePickerShowType { Date, DateTime, Time }
+    public enum GridLineShowModes { ShowHLine, ShowAll }
+    public enum NewDatetimePickerShowType { Date }
 }
 
 namespace DSkin.DirectUI
 {
-    public enum ButtonStyles { Rectangle, RoundRectangle, Ellipse }
-    public enum TextEffects { None, Shadow, Halo, Glow, Emboss }
+    public enum ButtonStyles { RoundRectangle }
+    /// <summary>The project sets this only by number.</summary>
+    public enum TextEffects { }
 }
 
 namespace DSkin.Forms
 {
     public enum MoveModes { None, No, Title, All }
-}
-
-namespace DSkin.Core.Serialization
-{
 }

@@ -80,6 +80,5 @@ namespace DSkin.Forms
         public Image NormalImage { get; set; }
         public Image PressImage { get; set; }
         public Size Size { get; set; }
-        public bool Visible { get; set; } = true;
     }
 }

@@ -25,7 +25,6 @@ namespace FreeSql
     {
         ISelect<T1> Where(Expression<Func<T1, bool>> exp);
         ISelect<T1> Where(string sql);
-        ISelect<T1> OrderBy<TMember>(Expression<Func<T1, TMember>> column);
         ISelect<T1> Limit(int limit);
         long Count();
         T1 ToOne();

@@ -10,7 +10,6 @@ namespace FreeSql
     {
         private readonly SqliteFreeSql orm;
         private readonly List<string> where = new List<string>();
-        private readonly List<string> order = new List<string>();
         private readonly List<object> parameters = new List<object>();
         private int limit = -1;
 
@@ -34,12 +33,6 @@ namespace FreeSql
             return this;
         }
 
-        public ISelect<T1> OrderBy<TMember>(Expression<Func<T1, TMember>> column)
-        {
-            order.Add(Sql(column).Translate(column));
-            return this;
-        }
-
         public ISelect<T1> Limit(int limit)
         {
             this.limit = limit;
@@ -58,9 +51,7 @@ namespace FreeSql
         private List<T1> Read(int rows)
         {
             var values = new List<object>(parameters) { rows };
-            string sql = $"SELECT {SqliteFreeSql.ColumnList(orm.Table(typeof(T1)), 0)}{From()}"
-                + (order.Count > 0 ? " ORDER BY " + string.Join(", ", order) : "")
-                + " LIMIT @p" + parameters.Count;
+            string sql = $"SELECT {SqliteFreeSql.ColumnList(orm.Table(typeof(T1)), 0)}{From()} LIMIT @p" + parameters.Count;
             return orm.Query(sql, values, typeof(T1)).Select(r => (T1)r[0]).ToList();
         }
     }

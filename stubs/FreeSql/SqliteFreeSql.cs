@@ -28,7 +28,7 @@ namespace FreeSql
 
     internal class SqliteFreeSql : IFreeSql
     {
-        public const string DateFormat = "yyyy-MM-dd HH:mm:ss.fffffff";
+        private const string DateFormat = "yyyy-MM-dd HH:mm:ss.fffffff";
         private readonly string connectionString;
         private readonly object sync = new object();
         private readonly Dictionary<Type, TableInfo> tables = new Dictionary<Type, TableInfo>();

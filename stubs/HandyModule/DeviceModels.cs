@@ -25,13 +25,9 @@ namespace HandyModule
     {
         public DeviceResult(string symbol, byte[] send)
         {
-            Symbol = symbol;
-            SendByte = send;
             Message = "";
         }
 
-        public string Symbol { get; }
-        public byte[] SendByte { get; }
         public byte[] ReadByte { get; set; }
         public string Message { get; set; }
     }

@@ -1,5 +1,5 @@
 // Stand-in for HandyModule (the maker's helper library, not available here): settings that load
-// from and save to a JSON file beside the program.
+// from a JSON file beside the program.
 using System;
 using System.IO;
 using Newtonsoft.Json;
@@ -10,25 +10,16 @@ namespace HandyModule
     {
         private static readonly JsonSerializerSettings JsonSettings = new JsonSerializerSettings
         {
-            Formatting = Formatting.Indented,
             ObjectCreationHandling = ObjectCreationHandling.Replace
         };
 
-        /// <summary>The file beside the program that holds these settings.</summary>
-        public static string DefaultFileName => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, typeof(T).Name + ".json");
-
-        /// <summary>Reads the file; without one, the defaults.</summary>
-        public static T Load(string fileName = null)
+        /// <summary>Reads the file beside the program named after the settings; without one, the defaults.</summary>
+        public static T Load()
         {
-            fileName = fileName ?? DefaultFileName;
+            string fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, typeof(T).Name + ".json");
             if (!File.Exists(fileName))
                 return new T();
             return JsonConvert.DeserializeObject<T>(File.ReadAllText(fileName), JsonSettings) ?? new T();
-        }
-
-        public void Save(string fileName = null)
-        {
-            File.WriteAllText(fileName ?? DefaultFileName, JsonConvert.SerializeObject(this, JsonSettings));
         }
     }
 }

@@ -10,20 +10,16 @@ namespace LabelPrinter
 {
     public class Printer
     {
+        private readonly string fileName;
+
         public Printer(string name)
         {
-            Name = string.IsNullOrEmpty(name) ? "LabelPrinter" : name;
-            FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Name + ".txt");
+            fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, (string.IsNullOrEmpty(name) ? "LabelPrinter" : name) + ".txt");
         }
 
-        public string Name { get; }
-
-        public string FileName { get; }
-
-        public bool Print(IDictionary<string, string> values)
+        public void Print(IDictionary<string, string> values)
         {
-            File.AppendAllText(FileName, string.Join("\t", values.Select(v => v.Key + "=" + v.Value)) + Environment.NewLine);
-            return true;
+            File.AppendAllText(fileName, string.Join("\t", values.Select(v => v.Key + "=" + v.Value)) + Environment.NewLine);
         }
     }
 }
