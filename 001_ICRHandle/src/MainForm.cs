@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DSkin.Controls;
 using EvmeTor.Docking;
 using EvmeTor.Entities;
-using HandyModule;
 using HandyProcess;
 using ICRHandle.Entities;
 
@@ -106,7 +105,7 @@ namespace ICRHandle
         }
 
         #region 班组
-        public void LoadTeams()
+        private void LoadTeams()
         {
             WorkTeamManager.LoadIdName(dComboBoxTeam);
             if (dComboBoxTeam.Items.Count > 0)

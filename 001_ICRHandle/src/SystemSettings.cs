@@ -5,7 +5,7 @@ using HandyModule;
 namespace ICRHandle
 {
     /// <summary>
-    /// 系统设置: addresses, the platform login and the look of the start; saved beside the program.
+    /// 系统设置: addresses, the platform login and the look of the start; read from a file beside the program.
     /// </summary>
     public class SystemSettings : SettingsBase<SystemSettings>
     {
