@@ -316,9 +316,8 @@ namespace EvmeTor.Docking
         /// <returns></returns>
         public static Task<Stream> DownCodePackage(string url ,string token,string packageUrl)
         {
-            // packageUrl is appended raw. Any '?' or '&' inside it becomes part of this query
-            // string.
-            string resource = "CodePackageUrl=" + packageUrl;
+            // packageUrl is escaped, so a '?', '&' or '#' inside it stays part of the one value.
+            string resource = "CodePackageUrl=" + Uri.EscapeDataString(packageUrl);
             // Returns the task without awaiting it. The caller owns the stream and must dispose
             // it. Download failures surface through the task, not through default(T).
             return GetApiDownloadData(url + "/api/CodeData/DownCodePackage", resource, token);
@@ -361,7 +360,7 @@ namespace EvmeTor.Docking
             }
             if (searchValue!="")
             {
-                resource.Append("&SearchValue="+searchValue);
+                resource.Append("&SearchValue="+Uri.EscapeDataString(searchValue));
             }
             resource.Append(string.Format("&pageIndex={0}&pageSize={1}", pageIndex, pageSize));
             CodeOrderModel[] entity = GetApiMethod<CodeOrderModel[]>(url + "/api/CodeData/GetCodeList", resource.ToString().Trim('&'), token);
@@ -409,7 +408,7 @@ namespace EvmeTor.Docking
         {
             // Overload of the paged GetCodeList above. It differs by parameter list and calls the
             // Operate endpoint, not CodeData.
-            string resource = string.Format("custId={0}&Code={1}", custId, code);
+            string resource = string.Format("custId={0}&Code={1}", custId, Uri.EscapeDataString(code));
             CodeListViewModels entity = GetApiMethod<CodeListViewModels>(url + "/api/Operate/GetCodeList", resource, token);
             return entity;
         }
@@ -581,7 +580,7 @@ namespace EvmeTor.Docking
             }
             if (searchValue != "")
             {
-                resource.Append("&SearchValue=" + searchValue);
+                resource.Append("&SearchValue=" + Uri.EscapeDataString(searchValue));
             }
             if (status != -1)
             {
@@ -801,7 +800,7 @@ namespace EvmeTor.Docking
                 ThrowOnAnyError = true,
                 MaxTimeout = 120000//120秒超时，等同于死等
             };
-            var client = new RestClient(options);
+            using var client = new RestClient(options);
             var request = new RestRequest();
 
             //发送URL参数内容
@@ -934,7 +933,7 @@ namespace EvmeTor.Docking
                 ThrowOnAnyError = true,
                 MaxTimeout = 120000//120秒超时，等同于死等
             };
-            var client = new RestClient(options);
+            using var client = new RestClient(options);
             var request = new RestRequest();
             //请求方式POST
             request.Method = Method.Post;
