@@ -57,6 +57,12 @@ namespace ICRHandle.Tests
             Ui.Get<DSkinNewDatetimePicker>(form, "dDatetimePicker").DateTime = Day.AddDays(2);
             Ui.Click(form, "dButtonUpdate");
             Assert.EndsWith("失败！", env.Shown.Last());
+
+            Ui.Get<DSkinNewDatetimePicker>(form, "dDatetimePicker").DateTime = Day;
+            Ui.Get<DSkinComboBox>(form, "dComboBoxTaskNumber").Text = "RW9";
+            Ui.Click(form, "dButtonUpdate");
+            Assert.Equal("任务单号RW9不存在！", env.Shown.Last());
+            Assert.Equal("B1:RW2:0002:8", Owners()[0]);
         }
 
         [Fact]
@@ -65,6 +71,10 @@ namespace ICRHandle.Tests
             Ui.Get<DSkinNewDatetimePicker>(form, "dDatetimePicker2").DateTime = Day;
             Ui.Get<DSkinTextBox>(form, "dTextBoxTaskNumber").Text = "WRONG";
             Ui.Get<DSkinComboBox>(form, "dComboBoxTaskNumber2").SelectedIndex = 0;
+            Ui.Get<DSkinComboBox>(form, "dComboBoxTaskNumber2").Text = "RW9";
+            Ui.Click(form, "dButtonUpdateLv1Lv2");
+            Assert.Equal("任务单号RW9不存在！", env.Shown.Last());
+            Ui.Get<DSkinComboBox>(form, "dComboBoxTaskNumber2").Text = "RW1";
             Ui.Click(form, "dButtonUpdateLv1Lv2");
             Assert.Equal(new[] { "B1:RW1:0001:7", "B2:OTHER::", "B3:WRONG::", "B4:WRONG::" }, Owners());
             Assert.EndsWith("成功", env.Shown.Last());
@@ -94,6 +104,7 @@ namespace ICRHandle.Tests
         {
             Paste("");
             Paste("{\"Type\":\"InsertRelation\"}");
+            Paste("{\"Type\":\"InsertRelation\",\"TransportData\":{\"SubCode\":[\"P1\"");
             Program.DBManager.Insert(new SC_Lv1Lv2Table { Lv2Code = "H1", Lv1Code = "P1" });
             Paste("{\"Type\":\"InsertRelation\",\"TransportData\":{\"OrderSN\":\"RW1\",\"SubCode\":[\"P1\",\"P9\"],\"ParentCode\":\"H9\"}}");
             Paste("{\"Type\":\"InsertRelation\",\"TransportData\":{\"OrderSN\":\"RW1\",\"SubCode\":[\"P8\"],\"ParentCode\":\"H1\"}}");
@@ -101,7 +112,7 @@ namespace ICRHandle.Tests
             env.Reply = DialogResult.Cancel;
             Paste("{\"Type\":\"DeleteRelation\",\"TransportData\":{\"SubCode\":[\"P1\"],\"ParentCode\":\"H1\"}}");
 
-            Assert.Equal(new[] { "输入的文本数据格式有误，请从日志中复制，在此处粘贴！", "输入的文本数据格式有误，请从日志中复制，在此处粘贴！", "导入瓶盒数据，瓶码存在关联数据！", "导入瓶盒数据，盒码存在关联数据！", "删除瓶盒数据，盒码不存在存在关联数据！" },
+            Assert.Equal(new[] { "输入的文本数据格式有误，请从日志中复制，在此处粘贴！", "输入的文本数据格式有误，请从日志中复制，在此处粘贴！", "输入的文本数据格式有误，请从日志中复制，在此处粘贴！", "导入瓶盒数据，瓶码存在关联数据！", "导入瓶盒数据，盒码存在关联数据！", "删除瓶盒数据，盒码不存在存在关联数据！" },
                 env.Shown.Where(s => !s.StartsWith("请确认")).ToArray());
             Assert.Equal(new[] { "H1/P1" }, Links());
         }

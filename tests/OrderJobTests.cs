@@ -19,7 +19,8 @@ namespace ICRHandle.Tests
         private static GD_WorkOrder Order(string sn, string no, string product) => new GD_WorkOrder
         {
             OrderSN = sn, OrderNo = no, BatchNo = "B" + sn, ProductCode = product, ProductName = product == "P01" ? "Milk" : "Tea", PackingRatio = "6:72:288",
-            ProduceDate = new DateTime(2026, 1, 1), ExpiredDate = new DateTime(2027, 1, 1), PlanNumber = 10, TeamCode = "T01"
+            ProduceDate = new DateTime(2026, 1, 1), ExpiredDate = new DateTime(2027, 1, 1), PlanNumber = 10, TeamCode = "T01",
+            CreationDate = new DateTime(2025, 12, 1), ProduceType = 1, OrderState = 1, HandleCount = 5
         };
 
         private void Seed()
@@ -63,12 +64,15 @@ namespace ICRHandle.Tests
         public void OrderChoiceRefusesNoSelectionMissingProductAndNoHardware()
         {
             Seed();
+            ProductManager.Insert(new ProductInfo { Id = "P03", Name = "Juice", RelationPackages = "6" });
+            Program.DBManager.Insert(Order("SN4", "NO4", "P03"));
             using (var form = Ui.Shown(new OrderCheckedForm()))
             {
                 Choose(form, -1);
                 Choose(form, 2);
                 Choose(form, 0, hardware: false);
-                Assert.Equal(new[] { "请选择一个工单！", "选择的工单绑定的产品不存在！", "请选择使用的硬件参数！" }, env.Shown);
+                Choose(form, 3);
+                Assert.Equal(new[] { "请选择一个工单！", "选择的工单绑定的产品不存在！", "请选择使用的硬件参数！", "产品的包装比例不对！" }, env.Shown);
                 Assert.Equal(DialogResult.None, form.DialogResult);
                 Assert.Null(OrderManager.OrderInfo.OrderSN);
             }
@@ -140,6 +144,7 @@ namespace ICRHandle.Tests
             Assert.Equal(new[] { "请填写正确的工单信息！", "此工单编号已经存在工单表中！NO2", "生产日期与有效日期不能为同一天！" }, env.Shown);
             var saved = Program.DBManager.Select<GD_WorkOrder>(o => o.OrderSN == "SN1").Single();
             Assert.Equal(new[] { "NO1-EDIT", "B-EDIT", "P02", "40:120", "T02" }, new[] { saved.OrderNo, saved.BatchNo, saved.ProductCode, saved.PackingRatio, saved.TeamCode });
+            Assert.Equal(new object[] { new DateTime(2025, 12, 1), 1, 1, 5 }, new object[] { saved.CreationDate, saved.ProduceType, saved.OrderState, saved.HandleCount });
             Assert.Equal(3, Program.DBManager.Select<GD_WorkOrder>().Count);
         }
 
@@ -198,18 +203,21 @@ namespace ICRHandle.Tests
         public void TaskChoiceRefusesNoSelectionMissingGoodsAndNoHardware()
         {
             SeedTasks();
+            Program.DBManager.Insert(new TasklistModel { OrderNum = "RW4", NumberBase = "0004", GoodsId = 40 });
+            Program.DBManager.Insert(new GoodsModel { GoodsID = 40, cengNum = 1, twoNum = 6 });
             using (var form = Ui.Shown(new TaskListForm()))
             {
                 Choose(form, -1);
                 Choose(form, 2);
                 Choose(form, 0, hardware: false);
-                Assert.Equal(new[] { "请选择一个任务单！", "选中的任务单找到产品规格信息！", "请选择使用的硬件参数！" }, env.Shown);
+                Choose(form, 3);
+                Assert.Equal(new[] { "请选择一个任务单！", "选中的任务单找到产品规格信息！", "请选择使用的硬件参数！", "选中的任务单的产品包装层级不对！" }, env.Shown);
                 Assert.Null(OrderManager.OrderInfo.OrderSN);
             }
         }
 
         [Fact]
-        public void ProductQueryTakesAnSqlConditionAndOkHandsOnTheChoice()
+        public void ProductQueryFindsTheWordInCodeOrNameAndOkHandsOnTheChoice()
         {
             Seed();
             using (var form = Ui.Shown(new ProductCheckedForm()))
@@ -217,7 +225,10 @@ namespace ICRHandle.Tests
                 var grid = Ui.Get<DSkinGridList>(form, "dGridListData");
                 Assert.Equal(2, grid.Rows.Count);
                 Ui.Click(form, "dButtonSelect");
-                Ui.Get<DSkinTextBox>(form, "dTextBoxQueryData").Text = "Name like '%Tea%'";
+                Ui.Get<DSkinTextBox>(form, "dTextBoxQueryData").Text = "P0";
+                Ui.Click(form, "dButtonSelect");
+                Assert.Equal(2, grid.Rows.Count);
+                Ui.Get<DSkinTextBox>(form, "dTextBoxQueryData").Text = "Tea";
                 Ui.Click(form, "dButtonSelect");
                 Assert.Equal(new object[] { "P02" }, grid.Rows.Select(r => r.Cells[0].Value).ToArray());
                 Ui.Click(form, "dButtonOK");
@@ -245,11 +256,15 @@ namespace ICRHandle.Tests
                     Ui.Click(form, "dButtonSave");
                     Ui.Get<DSkinTextBox>(form, "dTextBoxMember").Text = "3";
                     Ui.Get<DSkinTextBox>(form, "dTextBoxDuration").Text = "8h";
+                    WorkTeamManager.Delete("T02");
+                    Ui.Click(form, "dButtonSave");
+                    Assert.Equal(DialogResult.None, form.DialogResult);
+                    WorkTeamManager.Insert(new WorkTeamInfo { Id = "T02", Name = "Night" });
                     Ui.Click(form, "dButtonSave");
                 });
                 Ui.Get<FlowLayoutPanel>(main, "dPanelButtons").Controls.OfType<DSkinButton>().Single(b => b.Text == "修改班组").PerformClick();
                 Assert.Equal("Night", name);
-                Assert.Equal(new[] { "请正确填写班组信息！", "修改成功！" }, env.Shown);
+                Assert.Equal(new[] { "请正确填写班组信息！", "修改失败！", "修改成功！" }, env.Shown);
                 Assert.Equal("Late", WorkTeamManager.Select("T02").Name);
                 Assert.Equal(new object[] { "T01 Day", "T02 Late" }, combo.Items.Cast<object>().ToArray());
             }

@@ -27,15 +27,17 @@ namespace ICRHandle.Tests
             env.Dispose();
         }
 
-        /// <summary>An .xlsx whose first column holds the given cells; null leaves a row without cells.</summary>
+        /// <summary>An .xlsx whose first column holds the given cells; "" leaves that cell out and null the row.</summary>
         private string Workbook(string name, params string[] cells)
         {
             var workbook = new XSSFWorkbook();
             var sheet = workbook.CreateSheet("codes");
             for (int i = 0; i < cells.Length; i++)
             {
+                if (cells[i] == null)
+                    continue;
                 var row = sheet.CreateRow(i);
-                if (cells[i] != null)
+                if (cells[i] != "")
                     row.CreateCell(0).SetCellValue(cells[i]);
                 row.CreateCell(1).SetCellValue("x");
             }
@@ -63,7 +65,7 @@ namespace ICRHandle.Tests
         public void ImportStoresTheCodesBelowTheHeaderAndOpensThePackage()
         {
             Program.Parameter.Package = "PK1";
-            string file = Workbook("codes.xlsx", "条码", "C001", "C002", null, "C003");
+            string file = Workbook("codes.xlsx", "条码", "C001", "", "C002", null, "C003");
             {
                 Import(file);
                 var rows = Program.DBManager.Select<DataPackage>();

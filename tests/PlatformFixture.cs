@@ -45,6 +45,7 @@ namespace ICRHandle.Tests
                 var context = listener.GetContext();
                 new StreamReader(context.Request.InputStream).ReadToEnd();
                 var bytes = Encoding.UTF8.GetBytes(body);
+                context.Response.KeepAlive = false;
                 context.Response.ContentLength64 = bytes.Length;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.Close();

@@ -18,19 +18,21 @@ namespace ICRHandle.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             var codes = new List<string>();
             var scanner = new ScannerClient { ExecuteTimeout = 3000 };
-            scanner.OnMessagedEvent += (s, e) => { };
             scanner.OnReceivedEvent += (s, code) => { lock (codes) codes.Add(code); };
 
+            var watch = System.Diagnostics.Stopwatch.StartNew();
             Assert.True(scanner.OpenConnect("127.0.0.1", port));
+            Assert.True(watch.ElapsedMilliseconds < 2000);
             using (var peer = listener.AcceptTcpClient())
             {
-                Assert.True(scanner.StartJob());
                 var stream = peer.GetStream();
                 foreach (var part in new[] { "CODE1\r\nCODE2\r\nCO", "DE3\r", "\nCODE4\r\n" })
                 {
                     var bytes = Encoding.ASCII.GetBytes(part);
                     stream.Write(bytes, 0, bytes.Length);
                     Thread.Sleep(100);
+                    if (!scanner.Running)
+                        Assert.True(scanner.StartJob());
                 }
                 for (int i = 0; i < 50 && codes.Count < 4; i++)
                     Thread.Sleep(50);

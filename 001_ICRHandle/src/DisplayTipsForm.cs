@@ -49,6 +49,8 @@ namespace ICRHandle
             if (content.Length <= 0)
                 return;
 
+            // A font made here is disposed once the text is drawn.
+            bool ownFont = font == null;
             if (font == null)
                 font = new Font("微软雅黑", 24);
 
@@ -59,7 +61,7 @@ namespace ICRHandle
             int y = 50;
 
             // This 50x50 bitmap exists only to get a Graphics object for measuring the text. It is
-            // replaced once the size is known.
+            // disposed and replaced once the size is known.
             bmp = new Bitmap(x, y);
             using (g = Graphics.FromImage(bmp))
             {
@@ -73,6 +75,7 @@ namespace ICRHandle
                 g.Dispose();
             }
 
+            bmp.Dispose();
             bmp = new Bitmap(x, y);
 
             ClientSize = new Size(x, y);
@@ -96,9 +99,12 @@ namespace ICRHandle
 
                 if (frame)
                 {
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(alpha: 1, Color.White)), ClientRectangle);
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(120, Color.Black)), 1, 1, x - 2, y - 2);
-                    g.DrawRectangle(new Pen(Color.FromArgb(0xE0, 0xE0, 0xE0)), 2, 2, x - 4, y - 4);
+                    using (var brush = new SolidBrush(Color.FromArgb(alpha: 1, Color.White)))
+                        g.FillRectangle(brush, ClientRectangle);
+                    using (var brush = new SolidBrush(Color.FromArgb(120, Color.Black)))
+                        g.FillRectangle(brush, 1, 1, x - 2, y - 2);
+                    using (var pen = new Pen(Color.FromArgb(0xE0, 0xE0, 0xE0)))
+                        g.DrawRectangle(pen, 2, 2, x - 4, y - 4);
                 }
 
                 StringFormat Align = new StringFormat
@@ -109,14 +115,19 @@ namespace ICRHandle
                 // The text is drawn 3 px down and centred horizontally.
                 rect = new Rectangle(0, 3, x, y);
 
-                g.DrawString(content, font, new SolidBrush(Color.FromArgb(alpha, foreColor)), rect, Align);
+                using (var brush = new SolidBrush(Color.FromArgb(alpha, foreColor)))
+                    g.DrawString(content, font, brush, rect, Align);
+                if (ownFont)
+                    font.Dispose();
 
                 g.Dispose();
             }
 
             // A clone becomes the background so that the working bitmap can be disposed straight
-            // away.
+            // away; the background it replaces is disposed too.
+            Image shown = BackgroundImage;
             BackgroundImage = (Bitmap)bmp.Clone();
+            shown?.Dispose();
             bmp.Dispose();
 
             Refresh();

@@ -63,6 +63,11 @@ namespace ICRHandle
                 // The combo text must equal an existing OrderNum. The three values written below
                 // all come from this one task row.
                 TasklistModel tasklistModel = Program.DBManager.Instance.Select<TasklistModel>().Where(a => a.OrderNum == this.dComboBoxTaskNumber.Text).ToOne();
+                if (tasklistModel == null)
+                {
+                    MessageBoxTips.Show($"任务单号{this.dComboBoxTaskNumber.Text}不存在！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
 
                 //更新盒箱关联数据
                 int affrows = Program.DBManager.Instance.Update<SC_Lv2Lv3Table>()
@@ -105,6 +110,11 @@ namespace ICRHandle
             if (isOpen == DialogResult.OK)
             {
                 TasklistModel tasklistModel = Program.DBManager.Instance.Select<TasklistModel>().Where(a => a.OrderNum == this.dComboBoxTaskNumber2.Text).ToOne();
+                if (tasklistModel == null)
+                {
+                    MessageBoxTips.Show($"任务单号{this.dComboBoxTaskNumber2.Text}不存在！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
 
                 // Same update as the date-only one, narrowed to rows whose OrderSN equals the
                 // typed wrong order number. The typed text must match exactly.
@@ -141,7 +151,15 @@ namespace ICRHandle
 
             if (isOpen == DialogResult.OK)
             {
-                TransportEntity tansEnti = JsonConvert.DeserializeObject<TransportEntity>(this.dTextBoxContent.Text);
+                TransportEntity tansEnti = null;
+                try
+                {
+                    tansEnti = JsonConvert.DeserializeObject<TransportEntity>(this.dTextBoxContent.Text);
+                }
+                catch (JsonException)
+                {
+                    // Text that is not such a message gets the format message below.
+                }
                 if (tansEnti != null && tansEnti.TransportData != null)
                 {
                     // CreateMsgBody and unknown types do nothing and show no message.
@@ -153,8 +171,8 @@ namespace ICRHandle
                             // TransportData is parsed a second time from its string form. Its
                             // shape depends on Type, so it can only be typed here.
                             InsertRelationEntity insertEntity = JsonConvert.DeserializeObject<InsertRelationEntity>(tansEnti.TransportData.ToString());
-                            // An entry with an empty OrderSN is skipped silently.
-                            if (insertEntity != null && insertEntity.OrderSN.Length > 0)
+                            // An entry with an empty or missing OrderSN is skipped silently.
+                            if (insertEntity != null && insertEntity.OrderSN?.Length > 0)
                             {
                                 //判断导入的瓶盒数据，瓶码是否已存在关联数据
                                 if (Program.DBManager.Instance.Select<SC_Lv1Lv2Table>().Where(a => insertEntity.SubCode.Contains(a.Lv1Code)).Count() > 0)
@@ -216,7 +234,7 @@ namespace ICRHandle
                             // Both codes must be non-empty, but the delete below matches on
                             // ParentCode only. Every bottle link of that box is removed, not just
                             // the listed SubCode values.
-                            if (deleteEntity != null && deleteEntity.SubCode.Length > 0 && deleteEntity.ParentCode.Length > 0)
+                            if (deleteEntity != null && deleteEntity.SubCode?.Length > 0 && deleteEntity.ParentCode?.Length > 0)
                             {
                                 //判断导入的瓶盒数据，盒码是否不存在关联数据
                                 if (Program.DBManager.Instance.Select<SC_Lv1Lv2Table>().Where(a => a.Lv2Code == deleteEntity.ParentCode).Count() <= 0)

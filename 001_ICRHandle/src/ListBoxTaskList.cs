@@ -65,7 +65,7 @@ namespace ICRHandle
                 dGroup.TextPadding = 3;
                 dGroup.BackgroundImageLayout = ImageLayout.None;
                 dGroup.BackColor = Color.WhiteSmoke;
-                dGroup.BackgroundImage = Properties.Resources.ListBox_Right;
+                dGroup.BackgroundImage = openOrclose == "open" ? Properties.Resources.ListBox_Down : Properties.Resources.ListBox_Right;
                 // The width is fixed at 900 here and overrides the list box width set through
                 // AddDuiLabel just above.
                 dGroup.Width = 900;
@@ -77,8 +77,8 @@ namespace ICRHandle
                     OpenCloseStyle = openOrclose,
                     ItemsCount = itemsCount
                 };
-                // Name holds the header's own index in the list, taken before Add, so a header
-                // added when 4 items exist gets "4" and its children are taken to be at 5 onwards.
+                // Name holds the header's index in the list when it was added, taken before Add,
+                // so a header added when 4 items exist gets "4".
                 dGroup.Name = dListBox.Items.Count.ToString();
                 dGroup.Tag = groupEntity;
                 dGroup.MouseUp += GroupMouseUp;
@@ -137,8 +137,8 @@ namespace ICRHandle
                 //最大平日消息记录上限为1000条，记录大于1000删除之前的记录
                 if (dListBox.Items.Count > 1000)
                 {
-                    // Removing index 0 shifts every item down by one, so the indexes stored in
-                    // group header names no longer match their positions once the cap is reached.
+                    // Removing index 0 shifts every item down by one, so a group header's
+                    // position is looked up when it is clicked rather than read from its Name.
                     dListBox.Items.RemoveAt(0);
                 }
 
@@ -182,9 +182,9 @@ namespace ICRHandle
         {
             DuiBaseControl duibase = (DuiBaseControl)sender;
             GroupEntity groupEntity = (GroupEntity)duibase.Tag;
-            // The header's index comes from its Name, as set when it was added; a non-numeric Name
-            // throws here.
-            int name = Convert.ToInt32(duibase.Name);
+            // The header's current index in the list, which older items removed at the cap have
+            // moved down since its Name was set.
+            int name = dListBox.Items.IndexOf(duibase);
             if (groupEntity.OpenCloseStyle == "open")
             {
                 groupEntity.OpenCloseStyle = "close";
@@ -202,7 +202,7 @@ namespace ICRHandle
 
                 }
                 // The right-pointing arrow marks a closed group and the down arrow an open one,
-                // the same image AddChatGroup sets first whatever openOrclose says.
+                // as AddChatGroup sets them from openOrclose.
                 duibase.BackgroundImage = Properties.Resources.ListBox_Right;
             }
             else

@@ -144,6 +144,7 @@ namespace ICRHandle
                     // their own.
                     entity = new LoadingForm();
                     entity.FormClosing += Entity_FormClosing;
+                    IsClose = false;
                 }
 
                 return entity;
@@ -193,8 +194,9 @@ namespace ICRHandle
                     // control access inside act must marshal itself.
                     control.BeginInvoke(new Action(() =>
                     {
-                        //显示加载窗体
-                        Entity.ShowDialog(control);
+                        //显示加载窗体; a closed modal form is only hidden, so it is disposed here
+                        using (var form = Entity)
+                            form.ShowDialog(control);
                     }));
 
                     //执行更新数据方法
@@ -212,8 +214,8 @@ namespace ICRHandle
                 }
                 finally
                 {
-                    //预先判断是否对象销毁;
-                    if (Entity != null && !Entity.IsDisposed)
+                    //预先判断是否对象销毁; the field is read, so no form is built on this thread
+                    if (entity != null && !entity.IsDisposed)
                     {
                         // The form is always closed through Close(true...) so that the closing
                         // guard lets it through.

@@ -66,7 +66,9 @@ namespace ICRHandle
                             {
                                 var row = sheet.GetRow(j);
                                 DataPackage package = new DataPackage();
-                                if (row.GetCell(0) != null)
+                                // A blank row may have no row object at all; it is dropped
+                                // like a row whose first cell is empty.
+                                if (row?.GetCell(0) != null)
                                 {
                                     package.Barcode = row.GetCell(0)?.ToString();
                                 }

@@ -38,7 +38,7 @@ namespace ICRHandle
             {
                 if (base.Top > formEndTop)
                 {
-                    base.Opacity = 1.0 - 1.0 * (double)(base.Height - formEndTop) / (double)(workingArea.Height - base.Height - formEndTop);
+                    base.Opacity = 1.0 - 1.0 * (double)(base.Top - formEndTop) / (double)(workingArea.Height - formEndTop);
                     // Below 5 px, a fifth rounds down to 0 under integer division, so the rest of
                     // the gap is closed in one step to land exactly on formEndTop.
                     if (base.Top - formEndTop < 5)
@@ -71,7 +71,7 @@ namespace ICRHandle
                 // Stopping 4 px short keeps each fifth at least 1 px; a 5 px gap moves exactly 1.
                 if (base.Top < formEndTop - 4)
                 {
-                    base.Opacity = 1.0 * (double)formEndTop / (double)base.Top;
+                    base.Opacity = 1.0 * (double)(formEndTop - base.Top) / (double)base.Height;
                     base.Top += (formEndTop - base.Top) / 5;
                     return true;
                 }

@@ -104,9 +104,14 @@ namespace ICRHandle
                 MessageBoxTips.Show("选择的工单绑定的产品不存在！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            // A ratio with no ':' gives one part and matches neither branch below, so the level
-            // counts and relation flags keep whatever OrderInfo already held.
+            // A ratio with no ':' gives one part and matches neither branch below, so it is
+            // refused here, as on the product choice, before OrderInfo is written.
             string[] strRelationPackages = pro.RelationPackages.Split(':');
+            if (strRelationPackages.Length <= 1)
+            {
+                MessageBoxTips.Show("产品的包装比例不对！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
 
             // This check runs only after the product lookup, so a missing product is reported
             // before a missing hardware choice.

@@ -15,14 +15,15 @@ namespace ICRHandle
     {
 
         /// <summary>
-        /// The OrderNo of the order being edited; the save checks look past this order.
+        /// The order being edited; the save checks look past it, and the save keeps what the
+        /// form does not show.
         /// </summary>
-        private readonly string workOrderNo;
+        private readonly WorkOrder editedOrder;
 
         public OrderModifyForm(WorkOrder workOrder)
         {
             InitializeComponent();
-            workOrderNo = workOrder.OrderNo;
+            editedOrder = workOrder;
             // The product and team lists are filled before any Text is assigned. The combo boxes
             // are DropDownList, so their Text can only take a value that matches an item already
             // in the list.
@@ -90,7 +91,7 @@ namespace ICRHandle
                 return;
             }
 
-            select = Program.DBManager.Instance.Select<WorkOrder>().Where(a => a.OrderSN == dTextBoxOrderSN.Text && a.OrderNo != workOrderNo);
+            select = Program.DBManager.Instance.Select<WorkOrder>().Where(a => a.OrderSN == dTextBoxOrderSN.Text && a.OrderNo != editedOrder.OrderNo);
             if (select.Count() > 0)
             {
                 MessageBoxTips.Show("此工单序列已经存在工单表中,请退出此窗体重新进入！" + dTextBoxOrderSN.Text, "消 息");
@@ -115,9 +116,9 @@ namespace ICRHandle
                 return;
             }
 
-            // This compares the full DateTime values, including the time of day. Two picks on the
-            // same date with different times are not treated as equal.
-            if (dDtpProduceDate.Value == dDtpExpiredDate.Value)
+            // Only the dates are compared, so two picks on the same day at different times are
+            // refused too.
+            if (dDtpProduceDate.Value.Date == dDtpExpiredDate.Value.Date)
             {
                 MessageBoxTips.Show("生产日期与有效日期不能为同一天！", "消 息");
                 return;
@@ -137,9 +138,8 @@ namespace ICRHandle
                 return;
             }
 
-            // A new entity is built from the form fields instead of reusing the passed-in order.
-            // Every save writes CreationDate as now and ProduceType, OrderState and HandleCount as
-            // 0.
+            // A new entity is built from the form fields. CreationDate, ProduceType, OrderState
+            // and HandleCount, which the form does not show, are kept from the edited order.
             WorkOrder workOrder = new WorkOrder
             {
                 OrderSN = dTextBoxOrderSN.Text,
@@ -148,13 +148,13 @@ namespace ICRHandle
                 ProductCode = product.Id,
                 ProductName = product.Name,
                 PackingRatio = product.RelationPackages,
-                CreationDate = DateTime.Now,
+                CreationDate = editedOrder.CreationDate,
                 ProduceDate = dDtpProduceDate.Value,
                 ExpiredDate = dDtpExpiredDate.Value,
-                ProduceType = 0,
+                ProduceType = editedOrder.ProduceType,
                 PlanNumber = Convert.ToInt32(dNudPlanNumber.Value),
-                OrderState = 0,
-                HandleCount = 0,
+                OrderState = editedOrder.OrderState,
+                HandleCount = editedOrder.HandleCount,
                 CompanyCode = Program.Parameter.CompanyCode,
                 FactoryCode = Program.Parameter.FactoryCode,
                 ShopCode = Program.Parameter.ShopCode,

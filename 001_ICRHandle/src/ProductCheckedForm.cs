@@ -39,9 +39,12 @@ namespace ICRHandle
 
         }
 
-        private void LoadData(string strWhere)
+        /// <summary>
+        /// Lists the products whose code or name contains keyword; empty lists every product.
+        /// </summary>
+        private void LoadData(string keyword)
         {
-            var datas = Program.DBManager.Select<ProductInfo>(strWhere);
+            var datas = Program.DBManager.Select<ProductInfo>(a => a.Id.Contains(keyword) || a.Name.Contains(keyword));
 
             this.dGridListData.Columns.Clear();
             this.dGridListData.Columns.Add(new DSkin.Controls.DSkinGridListColumn() { Name = "产品代码", DataPropertyName = "Id", Width = 150 });

@@ -70,8 +70,12 @@ namespace ICRHandle
             {
                 MessageBoxTips.Show("添加成功！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            // The dialog closes with OK even when Insert returns false, so callers cannot use the
-            // result to tell whether a row was added.
+            else
+            {
+                MessageBoxTips.Show("添加失败！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            // The dialog closes with OK only when a row was added.
             this.DialogResult = DialogResult.OK;
 
         }

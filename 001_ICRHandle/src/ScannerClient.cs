@@ -197,7 +197,7 @@ namespace ICRHandle
                 // workSocket, and Connected then reports false.
                 workSocket = (Socket)ar.AsyncState;
                 workSocket.EndConnect(ar);
-                OnMessagedEvent.Invoke(this, new MessagedEventArgs("已连接服务器"));
+                OnMessagedEvent?.Invoke(this, new MessagedEventArgs("已连接服务器"));
                 // Ends OpenConnect's wait early. On failure it is never set, so OpenConnect waits
                 // the full ExecuteTimeout.
                 receiveReset.Set();
@@ -214,7 +214,7 @@ namespace ICRHandle
                 else
                     instanceText = string.Format("Disconnected: error code {0}!", e.NativeErrorCode);
 
-                OnMessagedEvent.Invoke(this, new MessagedEventArgs(instanceText, e));
+                OnMessagedEvent?.Invoke(this, new MessagedEventArgs(instanceText, e));
             }
         }
         private void ReadCallback(IAsyncResult ar)
@@ -234,16 +234,8 @@ namespace ICRHandle
                         int bytesRead = nWorSocket.EndReceive(ar);
                         if (bytesRead > 0)
                         {
-                            // Copied out before BeginReceive is posted again, because the next
-                            // receive writes into the same sockBuffer.
                             var bytes = new byte[bytesRead];
                             Array.Copy(sockBuffer, 0, bytes, 0, bytesRead);
-
-                            if (!JobEnable)
-                            {
-                                //继续接收其它数据
-                                nWorSocket.BeginReceive(sockBuffer, 0, sockBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallback), workSocket);
-                            }
 
                             //处理数据
                             foreach (var readChar in bytes)
@@ -268,13 +260,21 @@ namespace ICRHandle
 
                                 lastByte = readChar;
                             }
+
+                            // The next receive is posted only after these bytes are parsed, so
+                            // two reads never share dataBuffer at once.
+                            if (!JobEnable)
+                            {
+                                //继续接收其它数据
+                                nWorSocket.BeginReceive(sockBuffer, 0, sockBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallback), workSocket);
+                            }
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                OnMessagedEvent.Invoke(this, new MessagedEventArgs($"连接服务器失败，错误原因：{ex.Message},行号{ex.StackTrace}", ex));
+                OnMessagedEvent?.Invoke(this, new MessagedEventArgs($"连接服务器失败，错误原因：{ex.Message},行号{ex.StackTrace}", ex));
             }
         }
         /// <summary>
@@ -329,11 +329,12 @@ namespace ICRHandle
                 };
                 //连接请求
                 socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Debug, true);
+                // Reset before the connect starts, so a connect that completes at once is not lost.
+                receiveReset.Reset();
                 // IPAddress.Parse throws on text that is not an IP address, which ends in the
                 // catch below and a false return.
                 socket.BeginConnect(new System.Net.IPEndPoint(System.Net.IPAddress.Parse(addr), port), AcceptCallback, socket);
 
-                receiveReset.Reset();
                 // Waits at most ExecuteTimeout ms. A connect that completes later still sets
                 // workSocket through AcceptCallback, but this call has already returned false.
                 receiveReset.WaitOne(ExecuteTimeout);
@@ -342,7 +343,7 @@ namespace ICRHandle
             }
             catch (Exception e)
             {
-                OnMessagedEvent.Invoke(this, new MessagedEventArgs($"连接服务器失败，错误原因：{e.Message},行号{e.StackTrace}", e));
+                OnMessagedEvent?.Invoke(this, new MessagedEventArgs($"连接服务器失败，错误原因：{e.Message},行号{e.StackTrace}", e));
             }
 
             return false;
@@ -373,13 +374,21 @@ namespace ICRHandle
             if (!Connected)
                 return false;
 
+            // Set before the first receive is posted, so bytes already waiting are not dropped by
+            // a callback that sees the job stopped.
+            running = true;
+
             if (JobEnable)
             {
                 //循环线程开始检查连接
                 exitThread = false;
                 // exitThread is reset above before the thread starts, so an earlier StopJob does
-                // not end the new loop at once.
-                thread = new Thread(WorkCycle) { IsBackground = true };
+                // not end the new loop at once. A read error ends the loop and is reported.
+                thread = new Thread(() =>
+                {
+                    try { WorkCycle(); }
+                    catch (Exception ex) { OnMessagedEvent?.Invoke(this, new MessagedEventArgs($"接收数据时发生错误，错误原因：{ex.Message},行号{ex.StackTrace}", ex)); }
+                }) { IsBackground = true };
                 thread.Start();
             }
             else
@@ -398,8 +407,6 @@ namespace ICRHandle
                     workSocket.BeginReceive(sockBuffer, 0, sockBuffer.Length, SocketFlags.None, ReadCallback, workSocket);
                 }
             }
-
-            running = true;
 
             return true;
         }
@@ -478,9 +485,9 @@ namespace ICRHandle
         private DeviceResult receiveResult;
 
         /// <summary>
-        /// Returns false only when not connected. Send exceptions are reported through
-        /// OnMessagedEvent. With ackState, the reply is read after waiting up to ExecuteTimeout ms
-        /// on receiveReset, which OpenConnect also uses.
+        /// Returns false when not connected or when the send throws; send exceptions are also
+        /// reported through OnMessagedEvent. With ackState, the reply is read after waiting up to
+        /// ExecuteTimeout ms on receiveReset, which OpenConnect also uses.
         /// </summary>
         private bool SendData(byte[] sendByte, string symbol, bool ackState, out byte[] readByte, out string info)
         {
@@ -503,7 +510,10 @@ namespace ICRHandle
             }
             catch (Exception ex)
             {
-                OnMessagedEvent.Invoke(this, new MessagedEventArgs($"发送数据时发生错误，错误原因：{ex.Message},行号{ex.StackTrace}", ex));
+                OnMessagedEvent?.Invoke(this, new MessagedEventArgs($"发送数据时发生错误，错误原因：{ex.Message},行号{ex.StackTrace}", ex));
+                info = ex.Message;
+                readByte = null;
+                return false;
             }
 
             if (ackState)

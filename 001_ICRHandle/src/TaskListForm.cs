@@ -96,6 +96,15 @@ namespace ICRHandle
                                           MessageBoxIcon.Asterisk);
                 return;
             }
+            // Fewer than two layers give no packing relation to set.
+            if (goods.cengNum < 2)
+            {
+                MessageBoxTips.Show("选中的任务单的产品包装层级不对！",
+                                         "消 息",
+                                          MessageBoxButtons.OK,
+                                          MessageBoxIcon.Asterisk);
+                return;
+            }
             //校验“设备参数”
             if (dComboBoxHardware.Text.Trim().Length <= 0)
             {
@@ -114,9 +123,8 @@ namespace ICRHandle
             OrderManager.OrderInfo.PRODUCT_NAME = task.ProductName;
             OrderManager.OrderInfo.PlannedQuantity = task.PlanTogetherCount;
             OrderManager.OrderInfo.ExceededPlanned = true;
-            // Only cengNum of 2 or 3 and above set the layout. Any other value leaves the package
-            // numbers, relations and CheckedEnable from the previous order, yet the dialog still
-            // returns OK.
+            // cengNum 3 and above sets three levels with spot checks; 2 sets two levels without.
+            // Smaller values were refused above.
             if (goods.cengNum >= 3)
             {
                 // Each level takes the count from the field one above it. For example, twoNum

@@ -358,12 +358,16 @@ namespace ICRHandle
                 Remarks = dTextBoxRemarks.Text
             };
 
-            // DialogResult is set to OK whether or not the update changed a row. A false return
-            // only skips the success message, so callers cannot tell the two outcomes apart from
-            // the result.
+            // DialogResult is set to OK only when the update changed a row. A false return shows
+            // the failure and leaves the dialog open.
             if (WorkTeamManager.Update(info))
             {
                 MessageBoxTips.Show("修改成功！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else
+            {
+                MessageBoxTips.Show("修改失败！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
             }
 
             this.DialogResult = DialogResult.OK;

@@ -112,6 +112,7 @@ namespace DSkin.Controls
 
             public int Count => owner.Controls.Count;
             public DuiBaseControl this[int index] => (DuiBaseControl)owner.Controls[index];
+            public int IndexOf(DuiBaseControl item) => owner.Controls.IndexOf(item);
 
             public void Add(DuiBaseControl item)
             {

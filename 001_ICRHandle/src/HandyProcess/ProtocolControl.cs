@@ -83,7 +83,8 @@ namespace HandyProcess
         }
         /// <summary>
         /// Reads the current field values into the held model and returns that same instance;
-        /// throws FormatException if the port, baud rate or IP port text is not a whole number.
+        /// throws FormatException if the port or baud rate text is not a whole number. An IP port
+        /// box that holds no whole number, as while it is retyped, keeps the last IP port.
         /// </summary>
         public ProtocolModel SaveData()
         {
@@ -95,7 +96,7 @@ namespace HandyProcess
             device.ComPort = Convert.ToInt32(cmbDevicePort.Text.Trim("COM".ToCharArray()));
             device.Baudrate = Convert.ToInt32(cmbDeviceBaudRate.Text);
             device.IPAdress = tbDeviceIpAdress.Text.Trim();
-            device.IPPort = Convert.ToInt32(tbDeviceIpPort.Text);
+            device.IPPort = int.TryParse(tbDeviceIpPort.Text, out int ipPort) ? ipPort : device.IPPort;
             return device;
         }
         /// <summary>
@@ -147,16 +148,19 @@ namespace HandyProcess
         /// </summary>
         private void CbDevice_RS232_Protocol_CheckStateChanged(object sender, EventArgs e)
         {
-            // Clearing the other box raises its own state-change handler, so one click may save
-            // more than once.
-            cbDevice_TCPIP_Protocol.Checked = false;
+            // Checking this box clears the other, which raises its own state-change handler, so
+            // one click may save more than once. That handler, seeing its box cleared, leaves this
+            // one checked.
+            if (cbDevice_RS232_Protocol.Checked)
+                cbDevice_TCPIP_Protocol.Checked = false;
             RefereshUI(true);
             if (SaveFlag) SaveDataEvent?.Invoke(SaveData());             //触发保存事件
         }
 
         private void CbDevice_TCPIP_Protocol_CheckStateChanged(object sender, EventArgs e)
         {
-            cbDevice_RS232_Protocol.Checked = false;
+            if (cbDevice_TCPIP_Protocol.Checked)
+                cbDevice_RS232_Protocol.Checked = false;
             RefereshUI(false);
             if (SaveFlag) SaveDataEvent?.Invoke(SaveData());             //触发保存事件
         }
@@ -206,7 +210,7 @@ namespace HandyProcess
         }
 
         /// <summary>
-        /// Any non-numeric text here makes SaveData throw inside the handler.
+        /// Text that is not a whole number, such as an emptied box, saves the last IP port.
         /// </summary>
         private void TbDeviceIpPort_TextChanged(object sender, EventArgs e)
         {
