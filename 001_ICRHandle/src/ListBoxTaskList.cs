@@ -77,9 +77,6 @@ namespace ICRHandle
                     OpenCloseStyle = openOrclose,
                     ItemsCount = itemsCount
                 };
-                // Name holds the header's index in the list when it was added, taken before Add,
-                // so a header added when 4 items exist gets "4".
-                dGroup.Name = dListBox.Items.Count.ToString();
                 dGroup.Tag = groupEntity;
                 dGroup.MouseUp += GroupMouseUp;
                 dGroup.MouseEnter += GroupMouseEnter;
@@ -138,7 +135,7 @@ namespace ICRHandle
                 if (dListBox.Items.Count > 1000)
                 {
                     // Removing index 0 shifts every item down by one, so a group header's
-                    // position is looked up when it is clicked rather than read from its Name.
+                    // position is looked up when it is clicked.
                     dListBox.Items.RemoveAt(0);
                 }
 
@@ -182,8 +179,8 @@ namespace ICRHandle
         {
             DuiBaseControl duibase = (DuiBaseControl)sender;
             GroupEntity groupEntity = (GroupEntity)duibase.Tag;
-            // The header's current index in the list, which older items removed at the cap have
-            // moved down since its Name was set.
+            // The header's current index in the list; older items removed at the cap move it
+            // down.
             int name = dListBox.Items.IndexOf(duibase);
             if (groupEntity.OpenCloseStyle == "open")
             {
