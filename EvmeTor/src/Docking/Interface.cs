@@ -14,7 +14,7 @@ namespace EvmeTor.Docking
     /// Static wrappers over the server's REST endpoints. Every call builds a new RestClient and
     /// runs synchronously, except the package download. No method throws on a business failure.
     /// Instead a failed call returns default(T), so callers see null for arrays and models, false
-    /// for bool and 0 for int. Query values are appended without URL encoding, so a value
+    /// for bool and 0 for int. Most query values are appended without URL encoding, so a value
     /// containing &amp; or = changes the query string.
     /// </summary>
     public class Interface
@@ -27,8 +27,7 @@ namespace EvmeTor.Docking
         {
             LoginModel loginModel = new LoginModel();
             loginModel.username = userName; loginModel.password = password;loginModel.custID = custId;
-            AccessTokenResult resultEntity = PostApiMethod<AccessTokenResult>(url + "/api/Login/GetToken", loginModel,"");
-            return resultEntity;
+            return PostApiMethod<AccessTokenResult>(url + "/api/Login/GetToken", loginModel,"");
         }
         /// <summary>
         /// The token is sent twice, once as the refresh_access_token query value and once as the
@@ -36,8 +35,7 @@ namespace EvmeTor.Docking
         /// </summary>
         public static AccessTokenResult Refresh(String url, String token)
         {
-            AccessTokenResult resultEntity = GetApiMethod<AccessTokenResult>(url + "/api/Login/RefreshToken", "refresh_access_token=" + token, token);
-            return resultEntity;
+            return GetApiMethod<AccessTokenResult>(url + "/api/Login/RefreshToken", "refresh_access_token=" + token, token);
         }
 
 
@@ -54,8 +52,7 @@ namespace EvmeTor.Docking
             // Id is always sent, so the default 0 goes out as "Id=0" rather than being left off.
             StringBuilder resource = new StringBuilder();
             resource.Append(string.Format("Id={0}", Id));
-            BeltLineModel[] entity = GetApiMethod<BeltLineModel[]>(url + "/api/BaseData/GetAreaList", resource.ToString(), token);
-            return entity;
+            return GetApiMethod<BeltLineModel[]>(url + "/api/BaseData/GetAreaList", resource.ToString(), token);
         }
 
         /// <summary>
@@ -84,8 +81,7 @@ namespace EvmeTor.Docking
             }
             resource.Append(string.Format("&pageIndex={0}", pageIndex));
             resource.Append(string.Format("&pageSize={0}", pageSize));
-            BeltLineModel[] entity = GetApiMethod<BeltLineModel[]>(url + "/api/BaseData/GetBeltLineList", resource.ToString(), token);
-            return entity;
+            return GetApiMethod<BeltLineModel[]>(url + "/api/BaseData/GetBeltLineList", resource.ToString(), token);
         }
         /// <summary>
         /// 获取品牌列表
@@ -95,8 +91,7 @@ namespace EvmeTor.Docking
         /// <returns></returns>
         public static BrandModel[] GetBrandList(String url, String token)
         {
-            BrandModel[] entity = GetApiMethod<BrandModel[]>(url + "/api/BaseData/GetBrandList", "", token);
-            return entity;
+            return GetApiMethod<BrandModel[]>(url + "/api/BaseData/GetBrandList", "", token);
         }
         /// <summary>
         /// 获取工厂列表
@@ -128,8 +123,7 @@ namespace EvmeTor.Docking
             }
             resource.AppendFormat("&pageIndex={0}", pageIndex);
             resource.AppendFormat("&pageSize={0}", pageSize);
-            FactoryModel[] entity = GetApiMethod<FactoryModel[]>(url + "/api/BaseData/GetFactoryList", resource.ToString().Trim('&'), token);
-            return entity;
+            return GetApiMethod<FactoryModel[]>(url + "/api/BaseData/GetFactoryList", resource.ToString().Trim('&'), token);
         }
         /// <summary>
         /// 获取规格列表
@@ -141,8 +135,7 @@ namespace EvmeTor.Docking
         public static GoodsModel[] GetGoodsList(String url, String token, int id)
         {
             string resource = string.Format("Id={0}",id);
-            GoodsModel[] entity = GetApiMethod<GoodsModel[]>(url + "/api/BaseData/GetGoodsList", resource, token);
-            return entity;
+            return GetApiMethod<GoodsModel[]>(url + "/api/BaseData/GetGoodsList", resource, token);
         }
 
         public static ProductionBatchNoModel[] GetProductionBatchList(String url, String token,string batchNo = "", string ids = "", int pageIndex = 1, int pageSize = 100)
@@ -157,8 +150,7 @@ namespace EvmeTor.Docking
                 resource.Append("&Ids=" + ids);
             }
             resource.Append(string.Format("&pageIndex={0}&pageSize={1}", pageIndex, pageSize));
-            ProductionBatchNoModel[] entity = GetApiMethod<ProductionBatchNoModel[]>(url + "/api/BaseData/GetProductionBatchList", resource.ToString().Trim('&'), token);
-            return entity;
+            return GetApiMethod<ProductionBatchNoModel[]>(url + "/api/BaseData/GetProductionBatchList", resource.ToString().Trim('&'), token);
         }
         /// <summary>
         /// count is set to 0 first, so it stays 0 on any failure. Only the paged helper fills it,
@@ -185,8 +177,7 @@ namespace EvmeTor.Docking
                 resource.Append("&ProductBarCode=" + productBarCode);
             }
             resource.Append(string.Format("&pageIndex={0}&pageSize={1}", pageIndex,pageSize));
-            ProductModel[] entity = GetApiMethodToPages<ProductModel[]>(url + "/api/BaseData/GetProductList", resource.ToString().Trim('&'), token,out count);
-            return entity;
+            return GetApiMethodToPages<ProductModel[]>(url + "/api/BaseData/GetProductList", resource.ToString().Trim('&'), token,out count);
         }
 
         /// <summary>
@@ -227,8 +218,7 @@ namespace EvmeTor.Docking
                 resource.Append("&Value=" + value);
             }
             resource.Append(string.Format("&UseStatus={0}&IsActive={1}&pageIndex={2}&pageSize={3}",useStatus,isActive, pageIndex, pageSize));
-            WareHouseModel[] entity = GetApiMethodToPages<WareHouseModel[]>(url + "/api/BaseData/GetWareHouseList", resource.ToString().Trim('&'), token,out count);
-            return entity;
+            return GetApiMethodToPages<WareHouseModel[]>(url + "/api/BaseData/GetWareHouseList", resource.ToString().Trim('&'), token,out count);
         }
         /// <summary>
         /// 获取一个待新增的库房编码
@@ -238,8 +228,7 @@ namespace EvmeTor.Docking
         /// <returns></returns>
         public static NumberModel GetWareHouseNumber(String url, String token)
         {
-            NumberModel entity = GetApiMethod<NumberModel>(url + "/api/BaseData/GetWareHouseNumber", "", token);
-            return entity;
+            return GetApiMethod<NumberModel>(url + "/api/BaseData/GetWareHouseNumber", "", token);
         }
 
         /// <summary>
@@ -276,8 +265,7 @@ namespace EvmeTor.Docking
                 resource.Append("&Value=" + value);
             }
             resource.Append(string.Format("&pageIndex={0}&pageSize={1}", pageIndex, pageSize));
-            WorkShopModel[] entity = GetApiMethod<WorkShopModel[]>(url + "/api/BaseData/GetWorkShopList", resource.ToString().Trim('&'), token);
-            return entity;
+            return GetApiMethod<WorkShopModel[]>(url + "/api/BaseData/GetWorkShopList", resource.ToString().Trim('&'), token);
         }
         /// <summary>
         /// 获取班组列表
@@ -301,8 +289,7 @@ namespace EvmeTor.Docking
                 resource.Append("&Value=" + value);
             }
             resource.Append(string.Format("&pageIndex={0}&pageSize={1}", pageIndex,pageSize));
-            WorkTeamModel[] entity = GetApiMethod<WorkTeamModel[]>(url + "/api/BaseData/GetWorkTeamList", resource.ToString().Trim('&'), token);
-            return entity;
+            return GetApiMethod<WorkTeamModel[]>(url + "/api/BaseData/GetWorkTeamList", resource.ToString().Trim('&'), token);
         }
         #endregion
 
@@ -363,8 +350,7 @@ namespace EvmeTor.Docking
                 resource.Append("&SearchValue="+Uri.EscapeDataString(searchValue));
             }
             resource.Append(string.Format("&pageIndex={0}&pageSize={1}", pageIndex, pageSize));
-            CodeOrderModel[] entity = GetApiMethod<CodeOrderModel[]>(url + "/api/CodeData/GetCodeList", resource.ToString().Trim('&'), token);
-            return entity;
+            return GetApiMethod<CodeOrderModel[]>(url + "/api/CodeData/GetCodeList", resource.ToString().Trim('&'), token);
         }
 
         /// <summary>
@@ -378,8 +364,7 @@ namespace EvmeTor.Docking
         {
             CodeStatusViewModels statusModel = new CodeStatusViewModels();
             statusModel.OrderID = orderID;statusModel.UseStatus = useStatus;
-            bool entity = PostApiMethod<bool>(url + "/api/CodeData/UpdateCodeStatus", statusModel, token);
-            return entity;
+            return PostApiMethod<bool>(url + "/api/CodeData/UpdateCodeStatus", statusModel, token);
         }
 
         /// <summary>
@@ -393,8 +378,7 @@ namespace EvmeTor.Docking
         {
             CodeDeleteViewModels deleteModel = new CodeDeleteViewModels();
             deleteModel.Code = code;
-            bool entity = PostApiMethod<bool>(url + "/api/Operate/DeleteCodeRelation", deleteModel, token);
-            return entity;
+            return PostApiMethod<bool>(url + "/api/Operate/DeleteCodeRelation", deleteModel, token);
         }
         /// <summary>
         /// 编码查询-查询编码关联关系
@@ -409,8 +393,7 @@ namespace EvmeTor.Docking
             // Overload of the paged GetCodeList above. It differs by parameter list and calls the
             // Operate endpoint, not CodeData.
             string resource = string.Format("custId={0}&Code={1}", custId, Uri.EscapeDataString(code));
-            CodeListViewModels entity = GetApiMethod<CodeListViewModels>(url + "/api/Operate/GetCodeList", resource, token);
-            return entity;
+            return GetApiMethod<CodeListViewModels>(url + "/api/Operate/GetCodeList", resource, token);
         }
 
         /// <summary>
@@ -425,8 +408,7 @@ namespace EvmeTor.Docking
         public static BigCodeRelationViewModels[] GetCodeRelationList(String url,String token,string taskOrderNum,int pageIndex=1,int pageSize=100)
         {
             string resource = string.Format("TaskOrderNum={0}&pageIndex={1}&pageSize={2}", taskOrderNum,pageIndex,pageSize);
-            BigCodeRelationViewModels[] entity = GetApiMethod<BigCodeRelationViewModels[]>(url + "/api/Operate/GetCodeRelationList", resource, token);
-            return entity;
+            return GetApiMethod<BigCodeRelationViewModels[]>(url + "/api/Operate/GetCodeRelationList", resource, token);
         }
 
         /// <summary>
@@ -444,8 +426,7 @@ namespace EvmeTor.Docking
             replaceModel.OldWLCode = oldWLCode;
             replaceModel.NewWLCode = newWLCode;
             replaceModel.Type = type;
-            bool entity = PostApiMethod<bool>(url + "/api/Operate/ReplaceCodeRelation", replaceModel, token);
-            return entity;
+            return PostApiMethod<bool>(url + "/api/Operate/ReplaceCodeRelation", replaceModel, token);
         }
         #endregion
 
@@ -525,8 +506,7 @@ namespace EvmeTor.Docking
             StringBuilder resource = new StringBuilder();
             resource.Append("Type="+type);
             resource.Append("&Key=" + key);
-            SettingViewModels[] entities = GetApiMethod<SettingViewModels[]>(url + "/api/Task/GetSettingList", resource.ToString().Trim('&'), token);
-            return entities;
+            return GetApiMethod<SettingViewModels[]>(url + "/api/Task/GetSettingList", resource.ToString().Trim('&'), token);
         }
         /// <summary>
         /// 任务详情
@@ -538,8 +518,7 @@ namespace EvmeTor.Docking
         public static TasklistModel GetTaskDetail(string url, string token, int id)
         {
             string resource = String.Format("Id={0}", id);
-            TasklistModel entity = GetApiMethod<TasklistModel>(url + "/api/Task/GetTaskDetail", resource, token);
-            return entity;
+            return GetApiMethod<TasklistModel>(url + "/api/Task/GetTaskDetail", resource, token);
         }
 
         /// <summary>
@@ -587,8 +566,7 @@ namespace EvmeTor.Docking
                 resource.Append(string.Format("&Status={0}", status));
             }
             resource.Append(string.Format("&pageIndex={0}&pageSize={1}", pageIndex, pageSize));
-            TasklistModel[] entity = GetApiMethod<TasklistModel[]>(url + "/api/Task/GetTaskList", resource.ToString().Trim('&'), token);
-            return entity;
+            return GetApiMethod<TasklistModel[]>(url + "/api/Task/GetTaskList", resource.ToString().Trim('&'), token);
         }
 
         /// <summary>
@@ -599,8 +577,7 @@ namespace EvmeTor.Docking
         /// <returns></returns>
         public static NumberModel GetTaskNumber(string url, string token)
         {
-            NumberModel entity = GetApiMethod<NumberModel>(url + "/api/Task/GetTaskNumber", "", token);
-            return entity;
+            return GetApiMethod<NumberModel>(url + "/api/Task/GetTaskNumber", "", token);
         }
         /// <summary>
         /// 任务保存更新
@@ -677,8 +654,7 @@ namespace EvmeTor.Docking
             StringBuilder resource = new StringBuilder();
             // BatchNo is always sent, even when empty.
             resource.Append("BatchNo=" + batchNo);
-            string[] entities = GetApiMethod<string[]>(url + "/api/Task/GetRelationLog", resource.ToString().Trim('&'), token);
-           return entities;
+            return GetApiMethod<string[]>(url + "/api/Task/GetRelationLog", resource.ToString().Trim('&'), token);
         }
         #endregion
 
@@ -792,10 +768,9 @@ namespace EvmeTor.Docking
         private static T GetApi<T>(string url, string resource, string token = "")
         {
 
-            string _baseUrl = url;
             // ThrowOnAnyError makes transport and HTTP failures throw out of Execute instead of
             // returning default(T). The timeout is 120000 ms, which is 120 s.
-            var options = new RestClientOptions(_baseUrl)
+            var options = new RestClientOptions(url)
             {
                 ThrowOnAnyError = true,
                 MaxTimeout = 120000//120秒超时，等同于死等
@@ -825,7 +800,7 @@ namespace EvmeTor.Docking
                 DebugHelper.WriteLine(response.Content);
             // Content is passed on even when it is null. Deserialization failures throw here and
             // are not caught.
-            return (T)JsonConvert.DeserializeObject(response.Content, typeof(T));
+            return JsonConvert.DeserializeObject<T>(response.Content);
         }
 
         /// <summary>
@@ -838,8 +813,7 @@ namespace EvmeTor.Docking
         private static Task<Stream> GetApiDownloadData(string url, string resource, string token = "")
         {
 
-            string _baseUrl = url;
-            var options = new RestClientOptions(_baseUrl)
+            var options = new RestClientOptions(url)
             {
                 ThrowOnAnyError = true,
                 MaxTimeout = 120000//120秒超时，等同于死等
@@ -927,8 +901,7 @@ namespace EvmeTor.Docking
         /// <returns></returns>
         private static T PostApi<T>(string url,Object body=null, string token="")
         {
-            string _baseUrl = url;
-            var options = new RestClientOptions(_baseUrl)
+            var options = new RestClientOptions(url)
             {
                 ThrowOnAnyError = true,
                 MaxTimeout = 120000//120秒超时，等同于死等
@@ -953,7 +926,7 @@ namespace EvmeTor.Docking
 
             if (response.Content != null)
                 DebugHelper.WriteLine(response.Content);
-            return (T)JsonConvert.DeserializeObject(response.Content, typeof(T));
+            return JsonConvert.DeserializeObject<T>(response.Content);
         }
         #endregion
 
