@@ -13,7 +13,7 @@ namespace ICRHandle
         /// <summary>
         /// This is counted in timer ticks, not milliseconds.
         /// </summary>
-        private readonly int value = 10;    //Tip停留时间
+        private readonly int stayTicks = 10;    //Tip停留时间
 
         private int index;
         private Bitmap bmp;
@@ -144,7 +144,7 @@ namespace ICRHandle
         /// <param name="e"></param>
         private void DisplayTipsForm_Load(object sender, EventArgs e)
         {
-            // This replaces the designer's 1000 ms interval. With value at 10, the tip closes
+            // This replaces the designer's 1000 ms interval. With stayTicks at 10, the tip closes
             // after about one second.
             timerShow.Interval = 100;
             timerShow.Enabled = true;
@@ -160,7 +160,7 @@ namespace ICRHandle
             Application.DoEvents();
 
             index++;
-            if (index >= value)
+            if (index >= stayTicks)
             {
                 timerShow.Enabled = false;
                 this.index = 0;

@@ -25,7 +25,7 @@ namespace ICRHandle
             this.dButtonDelete = new DSkin.DirectUI.DuiButton();
             this.dButtonComplete = new DSkin.DirectUI.DuiButton();
             // 
-            // dButtonEdit
+            // dButtonUpload
             // 
             this.dButtonUpload.BaseColor = Color.FromArgb(35, 159, 253);
             this.dButtonUpload.ButtonStyle = DSkin.DirectUI.ButtonStyles.RoundRectangle;
@@ -37,7 +37,7 @@ namespace ICRHandle
             this.dButtonUpload.Size = new Size(60, 26);
             this.dButtonUpload.Text = "上传";
             this.dButtonUpload.TextAlign = ContentAlignment.MiddleCenter;
-            this.dButtonUpload.MouseClick += new System.EventHandler<DSkin.DirectUI.DuiMouseEventArgs>(this.DButtonEdit_MouseClick);
+            this.dButtonUpload.MouseClick += new System.EventHandler<DSkin.DirectUI.DuiMouseEventArgs>(this.DButtonUpload_MouseClick);
             // 
             // dButtonDelete
             // 
@@ -78,7 +78,7 @@ namespace ICRHandle
         /// Each button passes the value of the first cell in its own row, so column 0 must hold the
         /// row key that task handlers use.
         /// </summary>
-        private void DButtonEdit_MouseClick(object sender, DuiMouseEventArgs e)
+        private void DButtonUpload_MouseClick(object sender, DuiMouseEventArgs e)
         {
             // The strings Upload, Delete and Complete are the task names that receivers tell
             // apart.

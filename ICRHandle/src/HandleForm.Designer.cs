@@ -560,7 +560,7 @@ namespace ICRHandle
             this.NormalBox.Radius = 3;
             this.NormalBox.ToolTip = "还原";
             this.Text = "异常数据处理";
-            this.Load += new System.EventHandler(this.ParametersSettingsForm_Load);
+            this.Load += new System.EventHandler(this.HandleForm_Load);
             this.dPanel.ResumeLayout(false);
             this.dSkinPanel2.ResumeLayout(false);
             this.dSkinPanel2.PerformLayout();

@@ -25,7 +25,7 @@ namespace ICRHandle
         /// </summary>
         public int PrintCount { get; set; }
 
-        private void ParametersSettingsForm_Load(object sender, EventArgs e)
+        private void HandleForm_Load(object sender, EventArgs e)
         {
             if (this.Owner != null)
             {
@@ -151,26 +151,26 @@ namespace ICRHandle
 
             if (isOpen == DialogResult.OK)
             {
-                TransportEntity tansEnti = null;
+                TransportEntity transportEntity = null;
                 try
                 {
-                    tansEnti = JsonConvert.DeserializeObject<TransportEntity>(this.dTextBoxContent.Text);
+                    transportEntity = JsonConvert.DeserializeObject<TransportEntity>(this.dTextBoxContent.Text);
                 }
                 catch (JsonException)
                 {
                     // Text that is not such a message gets the format message below.
                 }
-                if (tansEnti != null && tansEnti.TransportData != null)
+                if (transportEntity != null && transportEntity.TransportData != null)
                 {
                     // CreateMsgBody and unknown types do nothing and show no message.
-                    switch (tansEnti.Type)
+                    switch (transportEntity.Type)
                     {
                         case TransportType.CreateMsgBody:
                             break;
                         case TransportType.InsertRelation:
                             // TransportData is parsed a second time from its string form. Its
                             // shape depends on Type, so it can only be typed here.
-                            InsertRelationEntity insertEntity = JsonConvert.DeserializeObject<InsertRelationEntity>(tansEnti.TransportData.ToString());
+                            InsertRelationEntity insertEntity = JsonConvert.DeserializeObject<InsertRelationEntity>(transportEntity.TransportData.ToString());
                             // An entry with an empty or missing OrderSN is skipped silently.
                             if (insertEntity != null && insertEntity.OrderSN?.Length > 0)
                             {
@@ -230,7 +230,7 @@ namespace ICRHandle
                             }
                             break;
                         case TransportType.DeleteRelation:
-                            DeleteRelationEntity deleteEntity = JsonConvert.DeserializeObject<DeleteRelationEntity>(tansEnti.TransportData.ToString());
+                            DeleteRelationEntity deleteEntity = JsonConvert.DeserializeObject<DeleteRelationEntity>(transportEntity.TransportData.ToString());
                             // Both codes must be non-empty, but the delete below matches on
                             // ParentCode only. Every bottle link of that box is removed, not just
                             // the listed SubCode values.

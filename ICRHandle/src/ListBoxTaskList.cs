@@ -181,13 +181,13 @@ namespace ICRHandle
             GroupEntity groupEntity = (GroupEntity)duibase.Tag;
             // The header's current index in the list; older items removed at the cap move it
             // down.
-            int name = dListBox.Items.IndexOf(duibase);
+            int index = dListBox.Items.IndexOf(duibase);
             if (groupEntity.OpenCloseStyle == "open")
             {
                 groupEntity.OpenCloseStyle = "close";
                 duibase.Tag = groupEntity;
                 // With the header at 4 and ItemsCount 3, items 5, 6 and 7 are hidden.
-                for (int i = name + 1; i <= (groupEntity.ItemsCount + name); i++)
+                for (int i = index + 1; i <= (groupEntity.ItemsCount + index); i++)
                 {
                     try
                     {
@@ -208,7 +208,7 @@ namespace ICRHandle
                 // opens on click.
                 groupEntity.OpenCloseStyle = "open";
                 duibase.Tag = groupEntity;
-                for (int i = name + 1; i <= (groupEntity.ItemsCount + name); i++)
+                for (int i = index + 1; i <= (groupEntity.ItemsCount + index); i++)
                 {
                     try
                     {

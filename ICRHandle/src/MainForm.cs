@@ -38,7 +38,7 @@ namespace ICRHandle
             AddButton("同步任务", (s, e) => SyncTasks());
             AddButton("选择任务", (s, e) => ShowDialog(new TaskListForm(), f => ShowOrder()));
             AddButton("选择工单", (s, e) => ShowDialog(new OrderCheckedForm(), f => ShowOrder()));
-            AddButton("批次日期", (s, e) => { if (OrderManager.checkedForm.ShowDialog(this) == DialogResult.OK) ShowOrder(); });
+            AddButton("批次日期", (s, e) => { if (OrderManager.insertForm.ShowDialog(this) == DialogResult.OK) ShowOrder(); });
             AddButton("产品查询", (s, e) => ShowDialog(new ProductCheckedForm(), f => AddMessage($"选择产品:{f.Product.Id} {f.Product.Name} 包装比例:{f.Product.RelationPackages}")));
             AddButton("新增产品", (s, e) => ShowDialog(new ProductInsertForm(), f => { }));
             dPanelButtons.Controls.Add(dComboBoxTeam);

@@ -151,7 +151,6 @@ namespace ICRHandle
                         List<string> listUpdate = new List<string>();
                         string lv3Code = "";
                         string res;
-                        object o;
                         foreach (var item in datas)
                         {
                             // A change of Lv3Code closes the previous box. Batches are flushed
@@ -173,7 +172,7 @@ namespace ICRHandle
                                 {
                                     try
                                     {
-                                        if (DockingPlatform.UpLoadBindingData(Program.Settings.NewInterfaceUrl, data, out o, out res))
+                                        if (DockingPlatform.UpLoadBindingData(Program.Settings.NewInterfaceUrl, data, out _, out res))
                                         {
                                             RecordManager.LogInformation($"任务单号为:{orderNum}的关联数据成功上传{data.list.Count}条数据。");
                                             // UpLoadState is set only after a successful call.
@@ -231,7 +230,7 @@ namespace ICRHandle
                         {
                             // data.list always holds at least the last box here, because every
                             // loop pass adds an item after any flush.
-                            if (DockingPlatform.UpLoadBindingData(Program.Settings.NewInterfaceUrl, data, out o, out res))
+                            if (DockingPlatform.UpLoadBindingData(Program.Settings.NewInterfaceUrl, data, out _, out res))
                             {
                                 RecordManager.LogInformation($"任务单号为:{orderNum}的关联数据成功上传{data.list.Count}条数据。");
                                 Program.DBManager.Instance.Update<SC_Lv2Lv3Table>().Set(a => a.UpLoadState, true).Where(a => listUpdate.Contains(a.Lv3Code)).ExecuteAffrows();
@@ -283,7 +282,6 @@ namespace ICRHandle
                 List<string> listUpdate = new List<string>();
                 string lv3Code = "";
                 string res;
-                object o;
                 foreach (var item in datas)
                 {
                     if (lv3Code != item.Lv3Code)
@@ -296,7 +294,7 @@ namespace ICRHandle
                         {
                             try
                             {
-                                if (!DockingPlatform.UpLoadBindingData(Program.Settings.NewInterfaceUrl, data, out o, out res))
+                                if (!DockingPlatform.UpLoadBindingData(Program.Settings.NewInterfaceUrl, data, out _, out res))
                                 {
                                     RecordManager.LogWarning($"任务单号为:{orderNum}的关联数据上传失败，{res}");
                                 }
@@ -342,7 +340,7 @@ namespace ICRHandle
 
                 try
                 {
-                    if (!DockingPlatform.UpLoadBindingData(Program.Settings.NewInterfaceUrl, data, out o, out res))
+                    if (!DockingPlatform.UpLoadBindingData(Program.Settings.NewInterfaceUrl, data, out _, out res))
                     {
                         RecordManager.LogWarning($"任务单号为:{orderNum}的关联数据上传失败，{res}");
                     }

@@ -24,7 +24,7 @@ namespace ICRHandle
             }
         }
 
-        private void FrmNotification_Load(object sender, EventArgs e)
+        private void NotificationForm_Load(object sender, EventArgs e)
         {
             base.Opacity = 0.0;
             System.Drawing.Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
@@ -175,7 +175,7 @@ namespace ICRHandle
             this.ShowIcon = false;
             this.ShowSystemButtons = false;
             this.Text = "收到一条新消息";
-            this.Load += new System.EventHandler(this.FrmNotification_Load);
+            this.Load += new System.EventHandler(this.NotificationForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -307,7 +307,7 @@ namespace ICRHandle
             this.NormalBox.ToolTip = "还原";
             this.ShowInTaskbar = false;
             this.Text = "工单确认";
-            this.Load += new System.EventHandler(this.ProductManagerForm_Load);
+            this.Load += new System.EventHandler(this.OrderCheckedForm_Load);
             this.dPanelOperation.ResumeLayout(false);
             this.dPanelOperation.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dGridListData)).EndInit();

@@ -26,7 +26,7 @@ namespace ICRHandle
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ProductManagerForm_Load(object sender, EventArgs e)
+        private void OrderCheckedForm_Load(object sender, EventArgs e)
         {
             //设置窗口颜色一致
             if (this.Owner != null)

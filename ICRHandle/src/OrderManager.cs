@@ -16,7 +16,7 @@ namespace ICRHandle
         /// <summary>
         /// One dialog instance is created up front and reused.
         /// </summary>
-        public static OrderInsertForm checkedForm = new OrderInsertForm();
+        public static OrderInsertForm insertForm = new OrderInsertForm();
         public OrderManager()
         {
         }

@@ -165,8 +165,8 @@ namespace ICRHandle
 
             // The row is matched by OrderSN, which is shown but disabled for editing. A result of
             // zero or less means no row was changed, and the dialog stays open.
-            int insert = Program.DBManager.Update(workOrder, new { OrderSN = workOrder.OrderSN });
-            if (insert <= 0)
+            int affrows = Program.DBManager.Update(workOrder, new { OrderSN = workOrder.OrderSN });
+            if (affrows <= 0)
             {
                 MessageBoxTips.Show("更改工单信息失败！", "消 息");
                 return;

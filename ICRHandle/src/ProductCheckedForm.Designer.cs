@@ -356,7 +356,7 @@ namespace ICRHandle
             this.NormalBox.ToolTip = "还原";
             ShowInTaskbar = false;
             Text = "产品选择";
-            Load += new System.EventHandler(ProductManagerForm_Load);
+            Load += new System.EventHandler(ProductCheckedForm_Load);
             dPanelOperation.ResumeLayout(false);
             dPanelOperation.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)dGridListData).EndInit();

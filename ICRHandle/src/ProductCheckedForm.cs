@@ -24,7 +24,7 @@ namespace ICRHandle
             InitializeComponent();
         }
 
-        private void ProductManagerForm_Load(object sender, EventArgs e)
+        private void ProductCheckedForm_Load(object sender, EventArgs e)
         {
             if (this.Owner != null)
             {

@@ -57,12 +57,12 @@ namespace ICRHandle
                 Description = dTextBoxDescription.Text,
             };
             //检查是否存在
-            ProductInfo productInfo2 = ProductManager.Select(productInfo.Id);
+            ProductInfo existing = ProductManager.Select(productInfo.Id);
             // Select returns null when no row matches; a record with a null Id is also treated as
             // absent.
-            if (productInfo2 != null && productInfo2.Id != null)
+            if (existing != null && existing.Id != null)
             {
-                MessageBoxTips.Show("代码:" + productInfo2.Id + "的产品信息已经存在！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBoxTips.Show("代码:" + existing.Id + "的产品信息已经存在！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             //增加到数据库

@@ -222,16 +222,16 @@ namespace ICRHandle
             if (workSocket == null)
                 return;
 
-            var nWorSocket = workSocket;
+            var socket = workSocket;
             try
             {
                 // When running is false, or a read returns zero bytes, no new receive is posted
                 // and the chain ends.
                 if (running)
                 {
-                    if (nWorSocket != null)
+                    if (socket != null)
                     {
-                        int bytesRead = nWorSocket.EndReceive(ar);
+                        int bytesRead = socket.EndReceive(ar);
                         if (bytesRead > 0)
                         {
                             var bytes = new byte[bytesRead];
@@ -266,7 +266,7 @@ namespace ICRHandle
                             if (!JobEnable)
                             {
                                 //继续接收其它数据
-                                nWorSocket.BeginReceive(sockBuffer, 0, sockBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallback), workSocket);
+                                socket.BeginReceive(sockBuffer, 0, sockBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallback), workSocket);
                             }
                         }
                     }

@@ -289,7 +289,7 @@ namespace ICRHandle
             this.NormalBox.ToolTip = "还原";
             this.ShowInTaskbar = false;
             this.Text = "工单确认";
-            this.Load += new System.EventHandler(this.ProductManagerForm_Load);
+            this.Load += new System.EventHandler(this.TaskListForm_Load);
             this.dPanelMain.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dGridListData)).EndInit();
             this.dPanelOperation.ResumeLayout(false);

@@ -14,7 +14,7 @@ namespace ICRHandle
             InitializeComponent();
         }
 
-        private void ProductManagerForm_Load(object sender, EventArgs e)
+        private void TaskListForm_Load(object sender, EventArgs e)
         {
             if (this.Owner != null)
             {
@@ -34,7 +34,7 @@ namespace ICRHandle
         }
         private void LoadData() 
         {
-            var a = Program.DBManager.Select<TasklistModel>();
+            var tasks = Program.DBManager.Select<TasklistModel>();
             // Columns are cleared first so reloading the list does not add a second set of
             // columns.
             dGridListData.Columns.Clear();
@@ -47,8 +47,8 @@ namespace ICRHandle
             dGridListData.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "任务进度", DataPropertyName = "Status", Width = 150 });
             dGridListData.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = "创建人", DataPropertyName = "CreateUser", Width = 150 });
             // When the query gives null, the grid keeps its columns but no data source is bound.
-            if (a != null) {
-                dGridListData.DataSource = a;
+            if (tasks != null) {
+                dGridListData.DataSource = tasks;
             }
 
         }

@@ -204,7 +204,7 @@ namespace HandyProcess
             this.Margin = new System.Windows.Forms.Padding(5);
             this.Name = "ProtocolControl";
             this.Size = new System.Drawing.Size(410, 110);
-            this.Load += new System.EventHandler(this.DeviceControl_Load);
+            this.Load += new System.EventHandler(this.ProtocolControl_Load);
             this.GB_Device.ResumeLayout(false);
             this.GB_Device.PerformLayout();
             this.ResumeLayout(false);

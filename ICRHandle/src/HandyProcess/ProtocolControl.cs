@@ -115,16 +115,16 @@ namespace HandyProcess
             tbDeviceIpPort.Visible = !YN;
         }
 
-        private void DeviceControl_Load(object sender, EventArgs e)
+        private void ProtocolControl_Load(object sender, EventArgs e)
         {
-            string[] s = SerialPort.GetPortNames();     //获取可用串口
+            string[] ports = SerialPort.GetPortNames();     //获取可用串口
             cmbDevicePort.Items.Clear();
-            foreach (string i in s)
-                cmbDevicePort.Items.Add(i);
+            foreach (string port in ports)
+                cmbDevicePort.Items.Add(port);
             cmbDeviceBaudRate.Items.Clear();
-            foreach (string i in Enum.GetValues(typeof(EBaudRate)).OfType<Enum>().Select(x =>x.GetDescription()).ToArray())
+            foreach (string baudRate in Enum.GetValues(typeof(EBaudRate)).OfType<Enum>().Select(x =>x.GetDescription()).ToArray())
             {
-                cmbDeviceBaudRate.Items.Add(i.ToString());
+                cmbDeviceBaudRate.Items.Add(baudRate);
             }
             // OptionalMode lets both boxes end up cleared; otherwise each box sets the other to
             // its inverse, so exactly one stays checked.
