@@ -56,7 +56,6 @@ namespace ICRHandle
                             }
 
                             var sheet = workbook.GetSheetAt(0); //获取第一个工作表 
-                            var rows = sheet.GetRowEnumerator();
                             var v = sheet.GetRow(0);
                             int cellCount = v.LastCellNum;
                             // Skips HeaderLines rows from the top. With FirstRowNum 0 and
@@ -111,7 +110,7 @@ namespace ICRHandle
                     }
                     else
                     {
-                        return new LoadingResult(false, (file.Name + "-") + barcodeType + "文件类型不支持导入！");
+                        return new LoadingResult(false, file.Name + "-" + barcodeType + "文件类型不支持导入！");
                     }
                 }
                 catch(Exception ex)

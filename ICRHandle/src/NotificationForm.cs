@@ -26,37 +26,37 @@ namespace ICRHandle
 
         private void NotificationForm_Load(object sender, EventArgs e)
         {
-            base.Opacity = 0.0;
+            Opacity = 0.0;
             System.Drawing.Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
-            int screenSizeWidth = Screen.PrimaryScreen.WorkingArea.Width - base.Width;
+            int screenSizeWidth = Screen.PrimaryScreen.WorkingArea.Width - Width;
             int screenSizeHeight = Screen.PrimaryScreen.WorkingArea.Height;
             // Starts transparent and right-aligned, with its top on the working area's bottom
             // edge.
-            base.Location = new System.Drawing.Point(screenSizeWidth, screenSizeHeight);
-            int formEndTop = Screen.PrimaryScreen.WorkingArea.Height - base.Height;
+            Location = new System.Drawing.Point(screenSizeWidth, screenSizeHeight);
+            int formEndTop = Screen.PrimaryScreen.WorkingArea.Height - Height;
             DoEffect(() =>
             {
-                if (base.Top > formEndTop)
+                if (Top > formEndTop)
                 {
-                    base.Opacity = 1.0 - 1.0 * (double)(base.Top - formEndTop) / (double)(workingArea.Height - formEndTop);
+                    Opacity = 1.0 - (double)(Top - formEndTop) / (workingArea.Height - formEndTop);
                     // Below 5 px, a fifth rounds down to 0 under integer division, so the rest of
                     // the gap is closed in one step to land exactly on formEndTop.
-                    if (base.Top - formEndTop < 5)
+                    if (Top - formEndTop < 5)
                     {
-                        base.Top -= base.Top - formEndTop;
+                        Top -= Top - formEndTop;
                     }
                     else
                     {
                         // Each step moves a fifth of the remaining gap, easing in; 40 px left
                         // moves 8.
-                        base.Top -= (base.Top - formEndTop) / 5;
+                        Top -= (Top - formEndTop) / 5;
                     }
                     return true;
                 }
                 else
                 {
-                    base.Opacity = 1.0;
-                    base.ShowShadow = true;
+                    Opacity = 1.0;
+                    ShowShadow = true;
                 }
                 return false;
             });
@@ -69,16 +69,16 @@ namespace ICRHandle
             DoEffect(() =>
             {
                 // Stopping 4 px short keeps each fifth at least 1 px; a 5 px gap moves exactly 1.
-                if (base.Top < formEndTop - 4)
+                if (Top < formEndTop - 4)
                 {
-                    base.Opacity = 1.0 * (double)(formEndTop - base.Top) / (double)base.Height;
-                    base.Top += (formEndTop - base.Top) / 5;
+                    Opacity = (double)(formEndTop - Top) / Height;
+                    Top += (formEndTop - Top) / 5;
                     return true;
                 }
                 else
                 {
-                    base.Opacity = 0.0;
-                    base.ShowShadow = false;
+                    Opacity = 0.0;
+                    ShowShadow = false;
                     Close();
                 }
                 return false;

@@ -205,11 +205,11 @@ namespace ICRHandle
             catch (SocketException e)
             {
                 string instanceText;
-                if (e.NativeErrorCode.Equals(10060))
+                if (e.SocketErrorCode == SocketError.TimedOut)
                     instanceText = string.Format("{0} 无法连接: error code {1}!", "", e.NativeErrorCode);
-                else if (e.NativeErrorCode.Equals(10061))
+                else if (e.SocketErrorCode == SocketError.ConnectionRefused)
                     instanceText = string.Format("{0} 主动拒绝正在重连: error code {1}!", "", e.NativeErrorCode);
-                else if (e.NativeErrorCode.Equals(10053))
+                else if (e.SocketErrorCode == SocketError.ConnectionAborted)
                     instanceText = string.Format("{0} 主动断开连接: error code {1}! ", "", e.NativeErrorCode);
                 else
                     instanceText = string.Format("Disconnected: error code {0}!", e.NativeErrorCode);
@@ -266,7 +266,7 @@ namespace ICRHandle
                             if (!JobEnable)
                             {
                                 //继续接收其它数据
-                                socket.BeginReceive(sockBuffer, 0, sockBuffer.Length, SocketFlags.None, new AsyncCallback(ReadCallback), workSocket);
+                                socket.BeginReceive(sockBuffer, 0, sockBuffer.Length, SocketFlags.None, ReadCallback, workSocket);
                             }
                         }
                     }
